@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class CONTROL_platformCogs : MonoBehaviour
+{
+    private Transform parentTrans;
+    public Transform cogJntOne;
+    public Transform cogJntTwo;
+    public float diameter;
+    public float circumference;
+    private float cogRot;
+    public bool horizontal;
+
+	// Use this for initialization
+	void Start ()
+    {
+        parentTrans = transform;
+        circumference = 3.1416f * diameter;
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+        cogRotation();
+	}
+
+    private void cogRotation()
+    {
+        if (horizontal)
+        {
+            cogRot = -parentTrans.position.z * circumference;
+        }
+        else
+        {
+            cogRot = -parentTrans.position.y * circumference;
+        }
+
+         cogJntOne.eulerAngles = new Vector3(cogRot, 0f, 0f);
+         cogJntTwo.eulerAngles = new Vector3(-cogRot, 0f, 0f);
+    }
+}

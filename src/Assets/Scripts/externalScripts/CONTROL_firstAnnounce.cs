@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class CONTROL_firstAnnounce : MonoBehaviour {
+	
+	public Collider messageCollider;
+	
+	//---------
+	
+	void Start (){
+	
+		if(!PlayerPrefs.HasKey("firstDoor")){
+			messageCollider.enabled = true;
+		}
+	
+	}
+	
+}

@@ -1,0 +1,89 @@
+using UnityEngine;
+
+public class input_mfi_languageScreen : MonoBehaviour 
+{
+	private bool menuMinus;
+	private bool menuPlus;
+	private bool menuSelect;
+
+	public pickwalk_languageScreen pickwalkBrain;
+	private bool pauseInput = false;
+
+	private bool dpadFreezePass = false;
+
+
+	void Update () 
+	{
+		bool ifTrue = true;
+		bool ifFalse = false;
+
+		if(pauseInput == ifFalse)
+		{
+		}
+		else if(pauseInput == ifTrue)
+		{
+			checkMfiInputs();
+		}
+	}
+
+	void FixedUpdate()
+	{
+		inputActions();
+	}
+
+	public void unpauseMfi()
+	{
+		pauseInput = true;
+	}
+
+	private void checkMfiInputs()
+	{
+		//dpad X (left-right)
+		if(Input.GetAxis("droid_dpad_H") == -1)
+		{
+			if(!dpadFreezePass)
+			{
+				dpadFreezePass = true;
+				menuMinus = true;
+			}
+		}
+		else if(Input.GetAxis("droid_dpad_H") == 1)
+		{
+			if(!dpadFreezePass)
+			{
+				dpadFreezePass = true;
+				menuPlus = true;
+			}
+		}
+		else
+		{
+			dpadFreezePass = false;
+		}
+		
+		if(Input.GetKeyDown(KeyCode.JoystickButton0))
+		{
+			menuSelect = true;
+		}
+		
+	}
+
+	private void inputActions()
+	{
+		if(menuMinus)
+		{
+			menuMinus = false;
+			pickwalkBrain.pickwalkMinus();
+		}
+		if(menuPlus)
+		{
+			menuPlus = false;
+			pickwalkBrain.pickwalkPlus();
+		}
+		
+		if(menuSelect)
+		{
+			menuSelect = false;
+			pickwalkBrain.menuSelect();
+		}
+	}
+}
