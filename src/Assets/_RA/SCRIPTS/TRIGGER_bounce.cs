@@ -17,7 +17,7 @@ public class TRIGGER_bounce : MonoBehaviour {
 		///////////
 		if(hit.tag == "CharCtrl_dodo") {
 			// AKA bounce up really high!
-			hit.SendMessage("objectBounce", bounceySpeed);
+			hit.SendMessage("interactiveBounce", bounceySpeed);
 		}
 	}
 }

@@ -1,0 +1,62 @@
+// The one place that builds each scene, by name, as Unity would load it. Each builder is a static
+// method marked [Scene("name", ...)] in host/Scenes/; the host and the tests load scenes through here.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+namespace Host
+{
+	[AttributeUsage(AttributeTargets.Method)]
+	public class SceneAttribute : Attribute
+	{
+		public readonly string[] names;
+		public SceneAttribute(params string[] names) { this.names = names; }
+	}
+
+	public static class Scenes
+	{
+		// The build order, for LoadLevel(int) and loadedLevel.
+		public static readonly string[] order =
+		{
+			"splashScreen", "cleanPlayLevel", "languageScreen", "headphoneLevel", "mainMenuLevel", "loadingScreen",
+			"cutSceneA1", "cutSceneB1", "tutorialLevel", "doorRoomLevel1", "finalLevel", "statsScreen", "costumeLevel",
+			"creditLevel", "completionLevel",
+			"dungeonLevel1A", "dungeonLevel1B", "dungeonLevel1C", "dungeonLevel1D",
+			"prisonLevel1A", "prisonLevel1B", "prisonLevel1C", "prisonLevel1D",
+		};
+
+		static Dictionary<string, MethodInfo> builders;
+
+		public static IEnumerable<string> names { get { Find(); return builders.Keys; } }
+
+		static void Find()
+		{
+			if (builders != null) return;
+			builders = new Dictionary<string, MethodInfo>();
+			foreach (Type t in typeof(Scenes).Assembly.GetTypes())
+				foreach (MethodInfo m in t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				{
+					SceneAttribute a = m.GetCustomAttribute<SceneAttribute>();
+					if (a != null) foreach (string n in a.names) builders[n] = m;
+				}
+		}
+
+		public static bool Has(string name) { Find(); return builders.ContainsKey(name); }
+
+		// Builds the named scene into the (empty) engine scene; an unknown name leaves it empty.
+		public static void Build(string name)
+		{
+			Find();
+			MethodInfo m;
+			if (!builders.TryGetValue(name, out m)) { Console.WriteLine("no scene named " + name); return; }
+			m.Invoke(null, m.GetParameters().Length == 1 ? new object[] { name } : null);
+		}
+
+		public static void Hook()
+		{
+			Engine.sceneBuilder = Build;
+			Engine.sceneOrder = new List<string>(order);
+		}
+	}
+}

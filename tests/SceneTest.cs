@@ -1,0 +1,21 @@
+// Each test starts a fresh engine (prefs in memory only) and drives it as a player would.
+using Host;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class SceneTest
+{
+	protected SceneTest() { Debug.quiet = true; }
+
+	protected static void Start(string scene) { Game.Start(null, scene); }
+	protected static string Do(params string[] commands)
+	{
+		string last = "";
+		foreach (string c in commands) last = Game.Command(c);
+		return last;
+	}
+	protected static string Level { get { return Application.loadedLevelName; } }
+	protected static T Find<T>(string tag) where T : Component { GameObject go = GameObject.FindWithTag(tag); return go == null ? null : go.GetComponent<T>(); }
+}
