@@ -17,7 +17,7 @@ namespace Host
 			.GroupBy(k => k.ToString()).ToDictionary(g => g.Key.ToLowerInvariant(), g => g.First());
 		static int urlsShown;
 
-		// A fresh engine with prefs read from prefsPath (null: kept in memory only), at the given scene.
+		// A fresh engine at the given scene, with prefs read from prefsPath (null: the prefs in memory are kept).
 		public static void Start(string prefsPath, string scene = firstScene)
 		{
 			Scenes.Hook();
@@ -25,7 +25,7 @@ namespace Host
 			fingers.Clear();
 			urlsShown = 0;
 			PlayerPrefs.path = prefsPath;
-			PlayerPrefs.Load();
+			if (prefsPath != null) PlayerPrefs.Load();
 			Engine.LoadScene(scene);
 		}
 
@@ -147,7 +147,7 @@ namespace Host
 			foreach (GameObject go in Engine.sceneObjects)
 			{
 				GUIText text = go.GetComponent<GUIText>();
-				if (text != null && text.enabled && text.text.Length > 0 && text.color.a > 0.01f)
+				if (text != null && text.enabled && !string.IsNullOrEmpty(text.text) && text.color.a > 0.01f)
 					sb.AppendLine("  text \"" + text.text.Replace("\n", "\\n") + "\" [" + text.GetScreenRect() + "]");
 				GUITexture tex = go.GetComponent<GUITexture>();
 				if (tex != null && tex.enabled && go.name != "fadeToBlack")

@@ -52,6 +52,14 @@ namespace Host
 			return Text(name, x, y, text, enabled, w, h).gameObject.AddComponent<touchFunctions_GUITEXT>();
 		}
 
+		// The inspector texts of a touchFunctions_GUITEXT, in the game's language order (English .. Korean).
+		public static touchFunctions_GUITEXT Say(touchFunctions_GUITEXT t, params string[] texts)
+		{
+			t.englishText = texts[0]; t.frenchText = texts[1]; t.germanText = texts[2]; t.spanishText = texts[3]; t.italianText = texts[4];
+			t.portugueseText = texts[5]; t.russianText = texts[6]; t.chineseText = texts[7]; t.japaneseText = texts[8]; t.koreanText = texts[9];
+			return t;
+		}
+
 		public static Animation Anim(GameObject go, params object[] clipsAndLengths)
 		{
 			Animation a = go.GetComponent<Animation>() ?? go.AddComponent<Animation>();

@@ -18,6 +18,7 @@ namespace Host
 			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(prefs)));
 			Console.WriteLine("dodo host: prefs in " + prefs + "; type 'help' for commands");
 			Game.Start(prefs, scene);
+			Game.Frame();
 			Console.WriteLine(Game.Show());
 			string line;
 			while ((line = Console.ReadLine()) != null)

@@ -234,7 +234,12 @@ namespace UnityEngine
 			object[] args = n == 0 ? null : (n == 1 ? new[] { value } : (object[])value);
 			object result;
 			try { result = m.Invoke(target, args); }
-			catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+			catch (TargetInvocationException e)
+			{
+				// As in Unity, an exception in a script is logged and the frame goes on.
+				Console.Error.WriteLine("exception in " + target.GetType().Name + "." + name + ": " + e.InnerException);
+				return true;
+			}
 			if (result is IEnumerator e2) StartRoutine(target, e2, null);
 			return true;
 		}
