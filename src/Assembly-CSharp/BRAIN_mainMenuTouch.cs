@@ -122,6 +122,10 @@ public class BRAIN_mainMenuTouch : MonoBehaviour {
 
         startConfigLoad();
     }
+
+    void Update () {
+        mainMenuTouch();
+    }
 	
 	void mainMenuTouch() {
 

@@ -12,6 +12,7 @@ public class input_keyboard_mainMenu : MonoBehaviour
 	public pickwalk_mainMenu pickwalkBrain;
 	private void Update( )
 	{
+		this.checkKeyboardInputs();
 	}
 	 
 	private void FixedUpdate( )

@@ -1,0 +1,152 @@
+// The main menu (J5..J11) and the older 3-D menu (J12), driven as a player would.
+using System.IO;
+using System.Linq;
+using Host;
+using UnityEngine;
+using Xunit;
+
+public class MainMenuTests : SceneTest
+{
+	// Button centres on the 1024x768 screen: page 1, page 2 (once it has slid in), the reset page, buy full.
+	const string play = "touch 256 538", tutorial = "touch 256 430", costumes = "touch 256 323", options = "touch 256 215";
+	const string language = "touch 256 553", music = "touch 256 461", reset = "touch 256 369", credits = "touch 256 276", back = "touch 256 184";
+	const string yes = "touch 410 307", no = "touch 614 307", buyFull = "touch 819 92";
+
+	static GameObject Obj(string name) { return Engine.sceneObjects.First(go => go.name == name); }
+
+	[Fact]
+	public void J5_texts_in_the_chosen_language_first_run_prefs_and_background()
+	{
+		Start("mainMenuLevel");
+		PlayerPrefs.SetInt("selectedLanguage", 6);
+		Do("screen 1136 640", "wait 0.5");
+		Assert.Equal("Играть", Obj("textPlay").GetComponent<GUIText>().text);
+		Assert.Equal("russianFont", Obj("textPlay").GetComponent<GUIText>().font.name);
+		Assert.Equal("Купить полную версию", Obj("textBuyFull").GetComponent<GUIText>().text);
+		Assert.Equal(1, PlayerPrefs.GetInt("doorKey"));
+		Assert.Equal("cutSceneA1", PlayerPrefs.GetString("savedCheckPoint"));
+		Assert.True(Obj("bg_iPhone5").GetComponent<Renderer>().enabled);
+		Assert.False(Obj("bg_iPad").GetComponent<Renderer>().enabled);
+	}
+
+	[Fact]
+	public void J6_play_tutorial_costumes_and_credits_load_their_scenes()
+	{
+		foreach (string[] c in new[] { new[] { play, "loadingScreen" }, new[] { tutorial, "tutorialLevel" }, new[] { costumes, "costumeLevel" } })
+		{
+			Start("mainMenuLevel");
+			Do("frame", c[0], "wait 1.6");
+			Assert.Equal(c[1], Level);
+			Assert.Equal(0, PlayerPrefs.GetInt("startMenuConfig"));
+		}
+		Assert.Equal(0, PlayerPrefs.GetInt("tutorialComplete"));
+		Start("mainMenuLevel");
+		Do("frame", options, "wait 3.2", credits, "wait 1.6");
+		Assert.Equal("creditLevel", Level);
+		Assert.Equal(1, PlayerPrefs.GetInt("startMenuConfig"));
+	}
+
+	[Fact]
+	public void J7_options_music_back_and_language()
+	{
+		Start("mainMenuLevel");
+		Do("frame", options, "wait 3.2", music, "frame");
+		Assert.Equal(0, PlayerPrefs.GetInt("musicMaster"));
+		Do(back, "wait 3.2");
+		Assert.Equal(0.25f, Obj("mainMenuPage1").transform.localPosition.x);
+		Do(options, "wait 3.2", language, "wait 1.6");
+		Assert.Equal("languageScreen", Level);
+		Assert.Equal(1, PlayerPrefs.GetInt("startMenuConfig"));
+	}
+
+	[Fact]
+	public void J8_reset_no_goes_back_yes_deletes_all_prefs()
+	{
+		Start("mainMenuLevel");
+		Do("frame", options, "wait 3.2", reset, "wait 0.5");
+		Assert.Contains("\"No\"", Game.Show());
+		Do(no, "wait 2");
+		Assert.Equal("mainMenuLevel", Level);
+		Assert.True(PlayerPrefs.HasKey("savedCheckPoint"));
+		Do(reset, "wait 0.5", yes, "wait 1.6");
+		Assert.Equal("languageScreen", Level);
+		Assert.Empty(PlayerPrefs.all);
+	}
+
+	[Fact]
+	public void J9_buy_full_opens_the_store()
+	{
+		Start("mainMenuLevel");
+		Assert.Contains("opened URL: amzn://apps/android?p=com.GalteRio.DodoMasterAM", Do("frame", buyFull, "frame"));
+	}
+
+	[Fact]
+	public void J10_controller_pad_and_A_pick_tutorial()
+	{
+		Start("mainMenuLevel");
+		Do("joystick on", "axis droid_dpad_V 1", "axis droid_dpad_V 0", "key JoystickButton0", "wait 1.6");
+		Assert.Equal("tutorialLevel", Level);
+		Assert.Equal(0, PlayerPrefs.GetInt("tutorialComplete"));
+	}
+
+	[Fact]
+	public void J10_keyboard_down_and_jump_pick_costumes()
+	{
+		Start("mainMenuLevel");
+		Do("frame", "press keyboard_down", "press keyboard_down", "press keyboard_jump", "wait 1.6");
+		Assert.Equal("costumeLevel", Level);
+	}
+
+	[Fact]
+	public void J11_game_center_not_signed_in_keeps_the_offline_list_and_saves()
+	{
+		string path = Path.GetTempFileName();
+		try
+		{
+			File.WriteAllText(path, "string\tofflineIdList\tach1_ach2\nint\tachievementReset\t1\n");
+			Game.Start(path, "mainMenuLevel");
+			Do("wait 0.5");
+			PlayerPrefs.Load();
+			Assert.Equal("ach1_ach2", PlayerPrefs.GetString("offlineIdList"));
+			Assert.Equal(1, PlayerPrefs.GetInt("achievementReset"));
+			Assert.Equal("cutSceneA1", PlayerPrefs.GetString("savedCheckPoint"));
+		}
+		finally { File.Delete(path); }
+	}
+
+	[Fact]
+	public void A_tap_outside_every_button_changes_nothing()
+	{
+		Start("mainMenuLevel");
+		Do("wait 1");
+		string screen = Game.Show(), prefs = Game.Prefs();
+		Do("touch 950 400", "touch 500 20", "wait 2");
+		Assert.Equal(screen, Game.Show());
+		Assert.Equal(prefs, Game.Prefs());
+	}
+
+	// The older 3-D menu: boxes seen by the camera; main menu on the right, settings on the left.
+	const string mmPlay = "touch 675 484", mmSettings = "touch 675 284", mmReset = "touch 349 351", mmBack = "touch 349 218";
+	const string mmYes = "touch 432 145", mmNo = "touch 592 145";
+
+	[Fact]
+	public void J12_3d_menu_settings_reset_no_back_and_play()
+	{
+		Start("mainMenuTouchLevel");
+		PlayerPrefs.SetInt("startMenuConfig", 0);
+		Do("frame", mmSettings, "wait 2.5", mmReset, "wait 0.5", mmNo, "wait 1.5", mmBack, "wait 2.5", mmPlay, "wait 1.2");
+		Assert.Equal("loadingScreen", Level);
+		Assert.Equal("cutSceneA1", PlayerPrefs.GetString("savedCheckPoint"));
+	}
+
+	[Fact]
+	public void J12_3d_menu_reset_yes_deletes_all_prefs()
+	{
+		Start("mainMenuTouchLevel");
+		PlayerPrefs.SetInt("startMenuConfig", 0);
+		Do("frame", mmSettings, "wait 2.5", mmReset, "wait 0.5", mmYes, "wait 1.2");
+		Assert.Equal("languageScreen", Level);
+		Assert.False(PlayerPrefs.HasKey("savedCheckPoint"));
+		Assert.Equal(1, PlayerPrefs.GetInt("achievementReset"));
+	}
+}
