@@ -103,7 +103,11 @@ public class MainMenuTests : SceneTest
 		string path = Path.GetTempFileName();
 		try
 		{
-			File.WriteAllText(path, "string\tofflineIdList\tach1_ach2\nint\tachievementReset\t1\n");
+			PlayerPrefs.path = path;
+			PlayerPrefs.DeleteAll();
+			PlayerPrefs.SetString("offlineIdList", "ach1_ach2");
+			PlayerPrefs.SetInt("achievementReset", 1);
+			PlayerPrefs.Save();
 			Game.Start(path, "mainMenuLevel");
 			Do("wait 0.5");
 			PlayerPrefs.Load();
