@@ -1,0 +1,56 @@
+using Host;
+using UnityEngine;
+using Xunit;
+
+public class ScreensTests : SceneTest
+{
+	[Fact]
+	public void CostumeRoomCyclesUnlockedHatsRotatesDodoAndContinueSavesHat()
+	{
+		PlayerPrefs.SetInt("unlockedCostumeNum", 3);
+		PlayerPrefs.SetInt("selectedLanguage", 1);
+		PlayerPrefs.SetInt("useContinueButton", 1);
+		Start("costumeLevel");
+		Do("wait 2", "touch 512 77", "touch 512 77", "frame");
+		Assert.Contains("\"le ni vu ni connu\"", Game.Show());
+		Transform dodo = Named<Transform>("dodo");
+		Do("down 100 400", "wait 0.5", "up");
+		Assert.NotEqual(0f, dodo.eulerAngles.y);
+		Do("touch 896 77", "wait 2");
+		Assert.Equal("loadingScreen", Level);
+		Assert.Equal(1, PlayerPrefs.GetInt("currentHat"));
+	}
+
+	[Fact]
+	public void CreditsButtonsOpenLinksAndMenuReturnsToMainMenu()
+	{
+		Start("creditLevel");
+		Do("wait 2", "touch 512 77", "touch 512 307", "frame");
+		Assert.Equal(new[] { "https://twitter.com/GalteRio", "http://www.galterio.com" }, Application.openedURLs.ToArray());
+		Do("touch 102 691", "wait 2");
+		Assert.Equal("mainMenuLevel", Level);
+	}
+
+	[Fact]
+	public void CompletionScreenKeepsAchievementOfflineAndControllerPicksReview()
+	{
+		Start("completionLevel");
+		Do("joystick on", "wait 2");
+		Assert.Equal("ddmAch21_", PlayerPrefs.GetString("offlineIdList"));
+		Do("axis droid_dpad_H 1", "axis droid_dpad_H 0", "key Joystick1Button0", "frame");
+		Assert.Contains("amzn://apps/android?p=com.GalteRio.DodoMasterAM", Application.openedURLs);
+	}
+
+	[Fact]
+	public void HelpScreenPagesThroughAndBackLoadsMainMenu()
+	{
+		PlayerPrefs.SetInt("selectedLanguage", 2);
+		Start("helpScreen");
+		Do("wait 1.2", "touch 921 77", "touch 921 77", "touch 102 77");
+		string screen = Game.Show();
+		Assert.Contains("\"2/7\"", screen);
+		Assert.Contains("\"Spring\"", screen);
+		Do("touch 102 691", "wait 1.2");
+		Assert.Equal("mainMenuLevel", Level);
+	}
+}
