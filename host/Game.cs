@@ -160,6 +160,12 @@ namespace Host
 		}
 
 		// Health and eggs, where the level has them.
-		static string ShowDodo() { return ""; }
+		static string ShowDodo()
+		{
+			GameObject game = GameObject.FindWithTag("BRAIN_game");
+			BRAIN_health health = game == null ? null : game.GetComponent<BRAIN_health>();
+			BRAIN_eggs eggs = game == null ? null : game.GetComponent<BRAIN_eggs>();
+			return (health != null ? ", health " + health.playerHealth : "") + (eggs != null ? ", eggs " + eggs.eggsCollected : "");
+		}
 	}
 }
