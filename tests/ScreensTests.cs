@@ -53,4 +53,34 @@ public class ScreensTests : SceneTest
 		Do("touch 102 691", "wait 1.2");
 		Assert.Equal("mainMenuLevel", Level);
 	}
+
+	[Fact]
+	public void TutorialMessagesFadeInChosenLanguageAndExitLoadsMainMenu()
+	{
+		PlayerPrefs.SetInt("selectedLanguage", 1);
+		Start("tutorialLevel");
+		Do("wait 0.5", "hold keyboard_right", "wait 1");
+		Assert.Contains("\"Touchez les flèches pour marcher\"", Game.Show());
+		Do("wait 1.5");
+		Assert.DoesNotContain("Touchez les flèches", Game.Show());
+		Do("wait 5", "release keyboard_right", "wait 2");
+		Assert.Equal("mainMenuLevel", Level);
+	}
+
+	[Fact]
+	public void CageIntroPlaysSubtitlesAndFiveSmashesBreakTheCage()
+	{
+		Start("cageIntroLevel");
+		Do("wait 1");
+		Assert.Equal("`I have been down here for a long time.`", Named<GUIText>("subtitles").text);
+		GUITexture hudSmash = Named<GUITexture>("smash");
+		Assert.False(hudSmash.enabled);
+		Transform shakey = Find<Transform>("shakeyCAM");
+		Vector3 rest = shakey.localPosition;
+		Do("wait 24", "touch 512 230", "wait 0.45");
+		Assert.NotEqual(rest, shakey.localPosition);
+		Do("wait 0.3", "touch 512 230", "wait 0.6", "touch 512 230", "wait 0.6", "touch 512 230", "wait 0.6", "touch 512 230", "wait 1");
+		Assert.Equal(1, PlayerPrefs.GetInt("cageBreakout"));
+		Assert.True(hudSmash.enabled);
+	}
 }
