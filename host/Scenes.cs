@@ -24,6 +24,7 @@ namespace Host
 			"creditLevel", "completionLevel",
 			"dungeonLevel1A", "dungeonLevel1B", "dungeonLevel1C", "dungeonLevel1D",
 			"prisonLevel1A", "prisonLevel1B", "prisonLevel1C", "prisonLevel1D",
+			"prototypeLevel",
 		};
 
 		static Dictionary<string, MethodInfo> builders;

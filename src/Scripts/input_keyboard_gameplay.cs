@@ -132,6 +132,11 @@ public class input_keyboard_gameplay : MonoBehaviour
 		if (this.kbPause)
 		{
 			this.kbPause = false;
+			this.guiHudTouchBRAIN.pauseGameState();
+			this.guiHudTouchBRAIN.hideGameplayGUI();
+			this.guiHudTouchBRAIN.hideHealthEggsGUI();
+			this.guiHudTouchBRAIN.showPauseGUI();
+			this.guiHudTouchBRAIN.gameplayTouchInput.changeInputIndex(1);
 		}
 
 	}

@@ -1,0 +1,120 @@
+// Gameplay level (J15..J24) and the prototype level brain (J30), played through typed commands.
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class GameplayTests : SceneTest
+{
+	static GameObject Named(string name) { return Engine.sceneObjects.First(g => g.name == name); }
+	static Vector3 Dodo { get { return GameObject.FindWithTag("CharCtrl_dodo").transform.position; } }
+	static BRAIN_health Health { get { return Find<BRAIN_health>("BRAIN_game"); } }
+	static BRAIN_eggs Eggs { get { return Find<BRAIN_eggs>("BRAIN_game"); } }
+
+	[Fact]
+	public void J15_RunsAndWalksByTouchControllerAndKeyboard()
+	{
+		Start("dungeonLevel1A");
+		Do("wait 0.5", "down 205 77", "wait 1", "up");
+		float touchRun = Dodo.z;
+		Assert.True(touchRun > 1.8f, "touch pad right runs");
+		Do("hold keyboard_left", "wait 1", "release keyboard_left");
+		Assert.True(Dodo.z < touchRun - 1.8f, "keyboard left runs back");
+		Assert.Equal("dodo_turn", Named("dodoTurn").GetComponent<Animation>().lastPlayed);
+		float z = Dodo.z;
+		Do("hold keyboard_walk", "hold keyboard_right", "wait 1", "release keyboard_right", "release keyboard_walk");
+		Assert.InRange(Dodo.z - z, 0.4f, 0.7f);
+		z = Dodo.z;
+		Do("joystick on", "wait 1.1", "axis droid_dpad_H -1", "wait 1", "axis droid_dpad_H 0", "wait 0.2");
+		Assert.True(Dodo.z < z - 1.8f, "controller pad left runs");
+		Assert.Equal(1f, Dodo.y, 2);
+	}
+
+	[Fact]
+	public void J16_JumpsAndDoubleJumps()
+	{
+		Start("dungeonLevel1A");
+		Do("wait 0.5", "touch 942 77");
+		float peak = 0f;
+		for (int i = 0; i < 40; i++) { Do("frame"); peak = System.Math.Max(peak, Dodo.y); }
+		Assert.InRange(peak, 1.8f, 2.1f);
+		Do("wait 0.5", "press keyboard_jump", "wait 0.4", "press keyboard_jump");
+		float doublePeak = 0f;
+		for (int i = 0; i < 40; i++) { Do("frame"); doublePeak = System.Math.Max(doublePeak, Dodo.y); }
+		Assert.True(doublePeak > peak + 0.1f, "the second jump in the air goes higher");
+		Do("wait 1", "joystick on", "wait 1.1", "key JoystickButton0", "wait 0.2");
+		Assert.True(Dodo.y > 1.5f, "controller A jumps");
+		Do("wait 1");
+		Assert.Equal(1f, Dodo.y, 2);
+	}
+
+	[Fact]
+	public void J17_SmashBreaksTheCrateAndTheLandingShakesTheCamera()
+	{
+		Start("dungeonLevel1A");
+		Do("hold keyboard_left", "wait 1.2", "release keyboard_left", "press keyboard_jump", "wait 0.3", "press keyboard_smash");
+		Transform cam = GameObject.FindWithTag("shakeyCAM").transform;
+		Vector3 rest = cam.localPosition;
+		bool shook = false;
+		for (int i = 0; i < 30; i++) { Do("frame"); shook |= !cam.localPosition.Equals(rest); }
+		Assert.False(Named("crateGeo").GetComponent<BoxCollider>().enabled);
+		Assert.True(shook);
+		Do("wait 0.5");
+		Assert.Equal(rest, cam.localPosition);
+		Assert.Equal(1f, Dodo.y, 2);
+	}
+
+	[Fact]
+	public void J18_EggsFlyToTheBasketAndStayCollected()
+	{
+		Start("dungeonLevel1A");
+		Do("hold keyboard_right", "wait 2", "release keyboard_right", "wait 1");
+		Assert.Equal(2, Eggs.eggsCollected);
+		Assert.Contains("text \"2\"", Do("show"));
+		Do("hold keyboard_right", "wait 4", "release keyboard_right", "wait 2");
+		Assert.Equal("dungeonLevel1B", Level);
+		Assert.Equal(1, PlayerPrefs.GetInt("dungeonLevel1Aegg0"));
+		Do("load dungeonLevel1A", "wait 0.5");
+		Assert.True(Engine.sceneObjects.Where(g => g.tag == "EGG").All(g => g.GetComponent<TRIGGER_collectEggs>().preCollected));
+		Assert.Contains("text \"2\"", Do("show"));
+	}
+
+	[Fact]
+	public void J19_HazardHurtsAndHeartHeals()
+	{
+		Start("dungeonLevel1A");
+		Do("hold keyboard_left", "wait 2.8", "release keyboard_left", "press keyboard_jump", "wait 0.3");
+		Assert.Equal(1, Health.playerHealth);
+		Assert.Equal("health1", Find<GUITexture>("GUI_HUD_health").texture.name);
+		Assert.Equal("painVignette_turnOn", Find<Animation>("vignettePain").lastPlayed);
+		Do("wait 1", "hold keyboard_right", "wait 6", "release keyboard_right");
+		Assert.Equal(0, Health.playerHealth);
+		Assert.Equal("health0", Find<GUITexture>("GUI_HUD_health").texture.name);
+	}
+
+	[Fact]
+	public void J20_SecondHitOrEvilPitReloadsTheLevel()
+	{
+		Start("dungeonLevel1A");
+		Do("hold keyboard_left", "wait 2.8", "release keyboard_left", "press keyboard_jump", "wait 1.5", "press keyboard_jump", "wait 0.3");
+		Assert.True(Health.deadAsDodo);
+		Do("wait 4");
+		Assert.False(Health.deadAsDodo);
+		Assert.Equal(new Vector3(0f, 1f, 0f), Dodo);
+		Do("hold keyboard_left", "wait 6");
+		Assert.True(Dodo.y < -2f, "fell into the pit");
+		Do("release keyboard_left", "wait 4");
+		Assert.Equal(new Vector3(0f, 1f, 0f), Dodo);
+	}
+
+	[Fact]
+	public void J21_ExitSavesAndLoadsTheNextSubLevel()
+	{
+		Start("prisonLevel1D");
+		Do("hold keyboard_right", "wait 6", "release keyboard_right", "wait 2");
+		Assert.Equal("statsScreen", Level);
+		Assert.Equal("statsScreen", PlayerPrefs.GetString("savedCheckPoint"));
+		Start("prisonLevel1A");
+		Do("hold keyboard_right", "wait 6", "release keyboard_right", "wait 2");
+		Assert.Equal("prisonLevel1B", Level);
+	}
+}
