@@ -118,3 +118,99 @@ public class GameplayTests : SceneTest
 		Assert.Equal("prisonLevel1B", Level);
 	}
 }
+
+public class GameplayMenuTests : SceneTest
+{
+	static GameObject Named(string name) { return Engine.sceneObjects.First(g => g.name == name); }
+	static bool MusicPlaying { get { return Find<AudioSource>("MUSICNODE").isPlaying; } }
+
+	[Fact]
+	public void J22_PauseMenuByTouch()
+	{
+		Start("dungeonLevel1A");
+		Do("wait 0.5", "touch 973 714", "wait 0.1");
+		Assert.Equal(0f, Time.timeScale);
+		Assert.False(MusicPlaying);
+		Assert.Contains("text \"Resume\"", Do("show"));
+		Do("touch 205 384", "wait 0.1");
+		Assert.Equal(1f, Time.timeScale);
+		Assert.True(MusicPlaying);
+		Do("hold keyboard_right", "wait 0.5", "release keyboard_right", "touch 973 714", "wait 0.1", "touch 410 384", "wait 2");
+		Assert.Equal(0f, GameObject.FindWithTag("CharCtrl_dodo").transform.position.z);
+		Do("touch 973 714", "wait 0.1", "touch 614 384", "wait 2");
+		Assert.Equal("mainMenuLevel", Level);
+		Assert.Equal(1f, Time.timeScale);
+		PlayerPrefs.SetInt("dungeonLevel1Completed", 1);
+		Do("load dungeonLevel1A", "wait 0.5", "touch 973 714", "wait 0.1", "touch 819 384", "wait 2");
+		Assert.Equal("doorRoomLevel1", Level);
+		Assert.Equal("doorRoomLevel1", PlayerPrefs.GetString("savedCheckPoint"));
+	}
+
+	[Fact]
+	public void J22_PauseMenuByControllerAndKeyboard()
+	{
+		Start("dungeonLevel1A");
+		Do("wait 0.5", "press keyboard_pause");
+		Assert.Equal(0f, Time.timeScale);
+		Assert.Contains("text \"Resume\"", Do("show"));
+		Do("touch 205 384", "wait 0.1");
+		Assert.Equal(1f, Time.timeScale);
+		Do("joystick on", "wait 1.1", "key JoystickButton10", "wait 0.1");
+		Assert.Equal(0f, Time.timeScale);
+		Do("key JoystickButton0", "wait 0.1");
+		Assert.Equal(1f, Time.timeScale);
+		Do("key JoystickButton10", "wait 0.1", "axis droid_dpad_H 1", "axis droid_dpad_H 0", "axis droid_dpad_H 1", "axis droid_dpad_H 0", "key JoystickButton0", "wait 2");
+		Assert.Equal("mainMenuLevel", Level);
+	}
+
+	[Fact]
+	public void J23_OptionsLayoutEditorAndControllerRemap()
+	{
+		Start("dungeonLevel1A");
+		Do("wait 0.5", "touch 973 714", "wait 0.1", "touch 307 253", "wait 0.5", "down 942 77", "move 600 300", "move 512 384", "up", "touch 410 384");
+		Assert.Equal(0.5f, PlayerPrefs.GetFloat("jumpGamePosX"), 3);
+		Assert.Equal(0.5f, PlayerPrefs.GetFloat("jumpGamePosY"), 3);
+		Do("touch 307 253", "wait 0.5", "touch 614 384", "touch 410 384");
+		Assert.Equal(0.92f, PlayerPrefs.GetFloat("jumpGamePosX"), 3);
+		Start("dungeonLevel1A");
+		Do("joystick on", "wait 1.1", "key JoystickButton10", "wait 0.1");
+		for (int i = 0; i < 4; i++) Do("axis droid_dpad_H 1", "axis droid_dpad_H 0");
+		Do("key JoystickButton0", "key JoystickButton0", "key JoystickButton4");
+		Assert.Contains("text \"L1\"", Do("show"));
+		for (int i = 0; i < 5; i++) Do("axis droid_dpad_H 1", "axis droid_dpad_H 0");
+		Do("key JoystickButton0", "wait 0.5");
+		Assert.Equal(8, PlayerPrefs.GetInt("mfiKeyJump"));
+		Assert.Equal("L1", PlayerPrefs.GetString("mfiKeyJumpText"));
+		Assert.Equal(KeyCode.JoystickButton4, Find<input_mfi_gameplay>("BRAIN_GUI_HUD").keyJump);
+	}
+
+	[Fact]
+	public void J24_HatWornAndTextsInTheChosenLanguage()
+	{
+		Start("dungeonLevel1A");
+		PlayerPrefs.SetInt("currentHat", 2);
+		PlayerPrefs.SetInt("selectedLanguage", 1);
+		Do("load prisonLevel1B", "wait 0.5", "touch 973 714", "wait 0.1");
+		Transform head = Named("headJoint").transform;
+		Assert.Single(Engine.sceneObjects, g => g.transform.parent == head && g.name.StartsWith("hat2"));
+		string screen = Do("show");
+		Assert.Contains("text \"Reprendre\"", screen);
+		Assert.Contains("text \"Options\"", screen);
+		Assert.DoesNotContain("Resume", screen);
+	}
+
+	[Fact]
+	public void J30_GameBrainPauseAndRestart()
+	{
+		Start("prototypeLevel");
+		gameBrain brain = Named("gameBrain").GetComponent<gameBrain>();
+		Do("wait 0.1", "press Pause");
+		Assert.Equal(0f, Time.timeScale);
+		Do("press Pause");
+		Assert.Equal(1f, Time.timeScale);
+		Do("press Pause", "press Restart");
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal("prototypeLevel", Level);
+		Assert.NotSame(brain, Named("gameBrain").GetComponent<gameBrain>());
+	}
+}
