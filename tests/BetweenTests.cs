@@ -89,4 +89,108 @@ public class BetweenTests : SceneTest
 		gc.achievementAchieved(gc.iPhoneLevelAchieveID("dungeonLevel4"));
 		Assert.Equal("ddmPDAch001_", PlayerPrefs.GetString("offlineIdList"));
 	}
+
+	static Vector3 At(string name) { return System.Linq.Enumerable.First(Engine.sceneObjects, g => g.name == name).transform.position; }
+
+	// J31: with the key, the lock button at the first door unlocks it: room, key and checkpoint saved, loading screen.
+	[Fact]
+	public void DoorLockWithKeyUnlocksByTouch()
+	{
+		Start("doorRoomLevel1");
+		PlayerPrefs.SetInt("doorKey", 1);
+		Assert.Contains("texture doorLock", Do("hold keyboard_right", "wait 2.3", "release keyboard_right", "wait 0.5", "show"));
+		Do("touch 512 154", "wait 2");
+		Assert.Equal("loadingScreen", Level);
+		Assert.Equal(0, PlayerPrefs.GetInt("dungeonLevel1AisLocked"));
+		Assert.Equal(0, PlayerPrefs.GetInt("doorKey"));
+		Assert.Equal("dungeonLevel1A", PlayerPrefs.GetString("savedCheckPoint"));
+		Assert.Equal("dungeonLevel1A", PlayerPrefs.GetString("statsScreenLevelName"));
+	}
+
+	// J31 by controller, at the second door (the dodo starts beside it): Y unlocks.
+	[Fact]
+	public void DoorLockWithKeyUnlocksByController()
+	{
+		Start("doorRoomLevel1");
+		PlayerPrefs.SetInt("doorKey", 1);
+		PlayerPrefs.SetInt("doorRoomStartPosIndex", 1);
+		Do("joystick on", "wait 1.5", "axis droid_dpad_H -1", "wait 0.4", "axis droid_dpad_H 0", "wait 0.5", "key JoystickButton3", "wait 2");
+		Assert.Equal("loadingScreen", Level);
+		Assert.Equal("prisonLevel1A", PlayerPrefs.GetString("savedCheckPoint"));
+		Assert.Equal(1, PlayerPrefs.GetInt("doorRoomStartPosIndex"));
+	}
+
+	// J31 without a key: the reminder shows and the lock button does nothing.
+	[Fact]
+	public void DoorLockWithoutKeyShowsReminder()
+	{
+		Start("doorRoomLevel1");
+		PlayerPrefs.SetInt("doorKey", 0);
+		Assert.Contains("texture eggReminder", Do("hold keyboard_right", "wait 2.3", "release keyboard_right", "wait 0.5", "show"));
+		Do("touch 512 154", "wait 2");
+		Assert.Equal("doorRoomLevel1", Level);
+	}
+
+	// J31: at an opened door the room's egg stats fly up and show.
+	[Fact]
+	public void OpenedDoorShowsEggStats()
+	{
+		Start("doorRoomLevel1");
+		PlayerPrefs.SetInt("dungeonLevel1AisLocked", 0);
+		PlayerPrefs.SetInt("dungeonLevel1EggCount", 7);
+		PlayerPrefs.SetInt("dungeonLevel1MaxEggCount", 20);
+		string shown = Do("hold keyboard_right", "wait 2.3", "release keyboard_right", "wait 1", "show");
+		Assert.Contains("text \"7/20\"", shown);
+		Assert.Contains("texture doorStats", shown);
+	}
+
+	// J32: the dodo starts at the saved start position and the camera goes with it.
+	[Fact]
+	public void DoorRoomStartPositionAndCamera()
+	{
+		Start("doorRoomLevel1");
+		PlayerPrefs.SetInt("doorRoomStartPosIndex", 1);
+		Do("wait 1");
+		Assert.Equal(9.5f, Find<Transform>("CharCtrl_dodo").position.z, 1);
+		Vector3 cam = Find<Transform>("MainCamera").position;
+		Assert.Equal(9.5f, cam.z, 1);
+		Assert.Equal(2f, cam.y, 1);
+	}
+
+	// J33: all locks open: the exit door rises as the dodo reaches it; walking out loads the final level.
+	[Fact]
+	public void ExitDoorRisesAndLeadsToFinalLevel()
+	{
+		Start("doorRoomLevel1");
+		PlayerPrefs.SetInt("dungeonLevel1AisLocked", 0);
+		PlayerPrefs.SetInt("prisonLevel1AisLocked", 0);
+		PlayerPrefs.SetInt("doorRoomStartPosIndex", 1);
+		Assert.Contains("texture exitBeckon", Do("wait 1", "show"));
+		float closed = At("exitDoorGeo").y;
+		Do("hold keyboard_right", "wait 0.6", "release keyboard_right", "wait 1");
+		Assert.True(At("exitDoorGeo").y > closed);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right", "wait 2");
+		Assert.Equal("finalLevel", Level);
+		Assert.Equal("doorRoomLevel1", PlayerPrefs.GetString("savedCheckPoint"));
+	}
+
+	// J33: the first-door announcement shows until a door has been opened.
+	[Fact]
+	public void FirstDoorAnnouncement()
+	{
+		Start("doorRoomLevel1");
+		Assert.Contains("texture firstDoor", Do("hold keyboard_right", "wait 1.2", "show"));
+	}
+
+	// J34: the final trigger takes the input away and ends in the end cutscene.
+	[Fact]
+	public void FinalLevelEndsInEndCutscene()
+	{
+		Start("finalLevel");
+		Do("hold keyboard_right", "wait 2.5", "release keyboard_right");
+		Assert.DoesNotContain("texture dpadRight", Do("show"));
+		Do("wait 4");
+		Assert.Equal("cutSceneB1", Level);
+		Assert.Equal("doorRoomLevel1", PlayerPrefs.GetString("savedCheckPoint"));
+	}
 }

@@ -56,6 +56,9 @@ namespace UnityEngine
 			}
 		}
 
+		// Like Unity's Script Execution Order: a scene builder lets a script awake after the scene's others.
+		public static void AwakeLast(MonoBehaviour mb) { if (toAwake.Remove(mb)) toAwake.Add(mb); }
+
 		internal static void Unregister(GameObject go)
 		{
 			objects.Remove(go);
