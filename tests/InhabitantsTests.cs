@@ -1,0 +1,57 @@
+// Enemies, hazards, platforms and machines, the bounce pad and scene-wired triggers (J25..J29), played in
+// the host's test levels (host/Scenes/Inhabitants.cs): the dodo starts at z 20, its station just ahead.
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class InhabitantsTests : SceneTest
+{
+	static GameObject Named(string name) { return Engine.sceneObjects.First(g => g.name == name); }
+	static Transform Dodo { get { return GameObject.FindWithTag("CharCtrl_dodo").transform; } }
+	static int Health { get { return Find<BRAIN_health>("BRAIN_game").playerHealth; } }
+
+	// Runs the commands frame by frame from the last one on and gives the dodo's highest point meanwhile.
+	static float Peak(float seconds)
+	{
+		float peak = Dodo.position.y;
+		for (int i = 0; i < seconds / 0.02f; i++) { Do("frame"); peak = Math.Max(peak, Dodo.position.y); }
+		return peak;
+	}
+
+	[Fact]
+	public void J25_EnemiesHurtTheDodoAndDieUnderItsLanding()
+	{
+		// walking into each: hurt; jumping onto each: it dies and the dodo bounces up again
+		var enemies = new[] {
+			("wanderer", "hold keyboard_right|wait 2", "hold keyboard_right|wait 1|press keyboard_jump|wait 0.7", (Func<bool>)(() =>
+				Named("wandererSkin").GetComponent<Animation>().lastPlayed == "wonderer_death" && !Named("wandererGeo").GetComponent<Collider>().enabled)),
+			("smallEnemy", "hold keyboard_right|wait 2", "hold keyboard_right|wait 1|press keyboard_jump|wait 0.7", () =>
+				Named("smallEnemySkin").GetComponent<Animation>().lastPlayed == "wonderer_death"),
+			("rat", "hold keyboard_right|wait 2", "hold keyboard_right|wait 0.6|press keyboard_jump|wait 0.8", () =>
+				Named("rat").GetComponent<Animation>().lastPlayed == "ratB_deathA"),
+			("ghost", "wait 4.6", "hold keyboard_right|wait 2.3|press keyboard_jump|wait 0.5", () =>
+				Named("ghostGeo").GetComponent<Animation>().lastPlayed == "ghostA_deathA"),
+		};
+		foreach (var (enemy, walkIn, jumpOn, dead) in enemies)
+		{
+			Start(enemy + "TestLevel");
+			Do(walkIn.Split('|'));
+			Assert.True(Health == 1, enemy + " hurts");
+			Start(enemy + "TestLevel");
+			Do(jumpOn.Split('|'));
+			float y = Dodo.position.y;
+			Assert.True(Peak(0.5f) > y + 0.3f && dead(), enemy + " dies and the dodo bounces");
+			Assert.Equal(0, Health);
+		}
+		// the fireball flies at the standing dodo; the mechanical wanderer runs, pauses and shakes at its waypoint
+		Assert.True(Named("fireBall").transform.position.z < 25f);
+		Start("mechanicalWandererTestLevel");
+		Do("wait 3");
+		Assert.Equal("CAMERA_shake", Named("mechanicalShakeSide").GetComponent<Animation>().lastPlayed);
+		Assert.Equal(0f, Named("mechanicalWanderer").GetComponent<WANDERER_rawMovement>().walkSpeed);
+		Start("mechanicalWandererTestLevel");
+		Do("hold keyboard_right", "wait 1.5");
+		Assert.Equal(1, Health);
+	}
+}
