@@ -54,4 +54,35 @@ public class InhabitantsTests : SceneTest
 		Do("hold keyboard_right", "wait 1.5");
 		Assert.Equal(1, Health);
 	}
+
+	static Animation Anim(string name) { return Named(name).GetComponent<Animation>(); }
+	static bool Playing(string name) { return Named(name).GetComponent<ParticleSystem>().isPlaying; }
+
+	[Fact]
+	public void J26_HazardsRunTheirCycleAndHurt()
+	{
+		const string walkIn = "hold keyboard_right|wait 1.9";
+		var hazards = new (string, string, Func<bool>)[] {
+			("fallingRocks", walkIn, () => Named("rock").transform.position.y < 4f && Anim("rocksWarmup").lastPlayed == "rocks_warmup"),
+			("fallingBooby", walkIn, () => Named("booby").transform.position.y < 7f),
+			("gargoyleFire", walkIn, () => Playing("fireA")),
+			("guillotine", walkIn, () => Anim("guillotineBlade").lastPlayed == "guillotine_attack" && Playing("impactSparks")),
+			("spikedStick", walkIn, () => Anim("spikedStick").lastPlayed == "spikedStick_attackA" && Anim("spikedStickButton").lastPlayed != null),
+			("spikeyWheel", walkIn, () => Named("spikeyWheelGeo").transform.rotation.w < 0.9f),
+			("spinCycle", walkIn, () => Anim("spinCycleGeo").lastPlayed == "spinCycle_180Turn" && Anim("spinCycleTop").lastPlayed != null),
+			("spinningTotem", walkIn, () => Anim("spinningTotemGeo").lastPlayed == "spinningTotem_down1"),
+			("newtonsCradle", walkIn, () => Anim("newtonsCradleBalls").IsPlaying("swingAttack")),
+			("rockCrusher", walkIn, () => Playing("crusherDebris") && Playing("crusherSmoke")),
+			("hangingPlatform", walkIn, () => Named("hangingPlatformGeo").transform.position.y > 2.6f),
+			("hingePlatform", "wait 3.3|" + walkIn, () => Anim("hingePlatform").lastPlayed == "hingePlatform_down" && !Named("hingePlatformGeo").GetComponent<Collider>().enabled),
+			("spikedHingePlatform", "wait 3.3|" + walkIn, () => Anim("spikedHingeGeo").lastPlayed == "hingeDown" && !Named("spikedHingeGeo").GetComponent<Collider>().enabled),
+		};
+		foreach (var (hazard, commands, cycle) in hazards)
+		{
+			Start(hazard + "TestLevel");
+			Do(commands.Split('|'));
+			Assert.True(cycle(), hazard + " runs its cycle");
+			Assert.True(Health == 1, hazard + " hurts");
+		}
+	}
 }

@@ -224,5 +224,209 @@ namespace Host
 			Make.Box(wall, new Vector3(4f, 0.6f, 0.4f), true);
 			wall.AddComponent<TRIGGER_fireBallKill>().ghostFireBallSelfDestruct = ballKill;
 		}
+
+		///////////// Hazards (J26): each starts its cycle when the dodo comes near and hurts through an
+		// unhealthy collider at z + 4.
+
+		[Scene("hazardTestLevel", "fallingRocksTestLevel", "fallingBoobyTestLevel", "gargoyleFireTestLevel", "guillotineTestLevel",
+			"spikedStickTestLevel", "spikeyWheelTestLevel", "spinCycleTestLevel", "spinningTotemTestLevel", "newtonsCradleTestLevel",
+			"rockCrusherTestLevel", "hangingPlatformTestLevel", "hingePlatformTestLevel", "spikedHingePlatformTestLevel")]
+		static void Hazards(string name)
+		{
+			Stations(name, "hazardTestLevel", new[] { "fallingRocksTestLevel", "fallingBoobyTestLevel", "gargoyleFireTestLevel", "guillotineTestLevel",
+				"spikedStickTestLevel", "spikeyWheelTestLevel", "spinCycleTestLevel", "spinningTotemTestLevel", "newtonsCradleTestLevel",
+				"rockCrusherTestLevel", "hangingPlatformTestLevel", "hingePlatformTestLevel", "spikedHingePlatformTestLevel" },
+				FallingRocks, FallingBooby, GargoyleFire, Guillotine, SpikedStick, SpikeyWheel, SpinCycle, SpinningTotem, NewtonsCradle,
+				RockCrusher, HangingPlatform, HingePlatform, SpikedHingePlatform);
+		}
+
+		// Falls after its warm-up once the dodo steps under (mode 3: dust on impact, the rock stays).
+		static void FallingRocks(float z)
+		{
+			GameObject go = Zone("fallingRocks", z + 3f, 2f);
+			Make.Audio(go);
+			TRIGGER_fallingRocks r = go.AddComponent<TRIGGER_fallingRocks>();
+			r.fallingMode = 3;
+			r.animWarmupParent = Make.Anim(O("rocksWarmup", 5f, z + 4f), "rocks_warmup", 0.4f);
+			r.animWarmupClipName = "rocks_warmup";
+			GameObject rock = O("rock", 5f, z + 4f);
+			r.pivotTrans = r.fallingTrans = rock.transform;
+			r.lowestPosTrans = O("rocksLowest", 0.6f, z + 4f).transform;
+			r.rockGeo = new[] { rock.AddComponent<Renderer>() };
+			r.rockCollide = Make.Box(O("rockSolid", 5f, z + 4f, rock.transform), new Vector3(1f, 0.2f, 1f));
+			r.rockTrigger = Hurt(5f, z + 4f, rock.transform).GetComponent<Collider>();
+			r.rockyDebrisPTC = P("rockyDebris", go.transform);
+			r.rockyDebrisPTCR = r.rockyDebrisPTC.gameObject.AddComponent<ParticleSystemRenderer>();
+			r.rockyDustPTC = P("rockyDust", go.transform);
+			r.initialDustPTC = P("initialDust", go.transform);
+			r.initialDebrisPTC = P("initialDebris", go.transform);
+			r.initialDebrisPTCR = r.initialDebrisPTC.gameObject.AddComponent<ParticleSystemRenderer>();
+			r.explosionSounds = Make.Clips("rockExplosion", 2);
+			r.crackingSounds = Make.Clips("rockCracking", 2);
+		}
+
+		// Drops to its trigger's height once the dodo passes; the booby's body (a kinematic Rigidbody) also
+		// meets the dodo's kill trigger.
+		static void FallingBooby(float z)
+		{
+			GameObject go = O("fallingBooby", 0.4f, z + 1.5f);
+			Make.Box(go, new Vector3(4f, 3f, 1.5f), true).center = new Vector3(0f, 2.1f, 0f);
+			BRAIN_fallingBooby b = go.AddComponent<BRAIN_fallingBooby>();
+			GameObject booby = O("booby", 8f, z + 4f);
+			booby.AddComponent<Rigidbody>().isKinematic = true;
+			Make.Box(booby, new Vector3(0.8f, 0.8f, 0.8f), true);
+			booby.AddComponent<selfDestruct_fallingBooby>().fallingBoobyBrain = b;
+			b.fallingTrans = b.pivotTrans = booby.transform;
+			b.mainGeoRenderer = booby.AddComponent<Renderer>();
+			TRIGGER_health hurt = Hurt(8f, z + 4f, booby.transform);
+			hurt.transform.localScale = new Vector3(1f, 0.6f, 1f);
+			b.colliderUnhealthy = hurt.GetComponent<Collider>();
+			b.colliderEnv = Make.Box(O("boobyFloor", 8f, z + 4f, booby.transform), new Vector3(1f, 0.8f, 1f));
+			b.colliderEnv.enabled = false;
+			b.debrisPTC = P("boobyDebris", booby.transform);
+			b.dustPTC = P("boobyDust", booby.transform);
+			b.fallingAudio = Make.Audio(go);
+			b.impactClip = Make.Clips("boobyImpact", 2);
+		}
+
+		// Warms up, then breathes fire: the unhealthy collider is on only during the burst.
+		static void GargoyleFire(float z)
+		{
+			GameObject go = Zone("gargoyle", z + 3f, 6f);
+			CONTROL_gargoyleFire g = go.AddComponent<CONTROL_gargoyleFire>();
+			g.firePTC = new[] { P("fireA", go.transform), P("fireB", go.transform) };
+			g.warmupFirePTC = P("warmupFire", go.transform);
+			g.unhealthyCollide = Hurt(1f, z + 4f, go.transform).GetComponent<Collider>();
+			g.unhealthyCollide.enabled = false;
+			g.gargoyleAudio = Make.Audio(go);
+			g.gargoyleFire = Make.Clip("gargoyleFire");
+		}
+
+		static void Guillotine(float z)
+		{
+			GameObject go = Zone("guillotine", z + 3f, 2f);
+			TRIGGER_guillotine g = go.AddComponent<TRIGGER_guillotine>();
+			GameObject blade = O("guillotineBlade", 1f, z + 4f);
+			g.animNode = Make.Anim(blade, "guillotine_attack", 1f, "guillotine_reset", 1f);
+			g.attackAnim = "guillotine_attack";
+			g.resetAnim = "guillotine_reset";
+			g.perpetual = true;
+			g.guillotineAudio = Make.Audio(go);
+			g.guillotineDrop = Make.Clip("guillotineDrop");
+			g.guillotineHit = Make.Clip("guillotineHit");
+			g.guillotineReset = Make.Clip("guillotineReset");
+			g.impactSparksPTC = P("impactSparks", blade.transform);
+			Hurt(1f, z + 4f, blade.transform);
+		}
+
+		static ANIM_floorButton FloorButton(string name, float z)
+		{
+			GameObject button = O(name, 0f, z);
+			Make.Anim(button, "P2A_platformLever_activate", 0.5f);
+			return button.AddComponent<ANIM_floorButton>();
+		}
+
+		static void SpikedStick(float z)
+		{
+			GameObject go = Zone("spikedStick", z + 3f, 2f);
+			Make.Anim(go, "spikedStick_attackA", 0.5f, "spikedStick_resetA", 0.5f, "spikedStick_attackB", 0.5f, "spikedStick_resetB", 0.5f);
+			ANIM_spikedStickA s = go.AddComponent<ANIM_spikedStickA>();
+			s.attackA = "spikedStick_attackA"; s.resetA = "spikedStick_resetA";
+			s.attackB = "spikedStick_attackB"; s.resetB = "spikedStick_resetB";
+			s.spikeyAudio = Make.Audio(go);
+			s.attackSound = Make.Clip("stickAttack");
+			s.resetSound = Make.Clip("stickReset");
+			s.buttonNode = FloorButton("spikedStickButton", z + 3f);
+			s.whooshTrail = O("whooshTrail", 1f, z + 4f, go.transform).AddComponent<TrailRenderer>();
+			s.whooshTrail.enabled = false;
+			Hurt(1f, z + 4f, go.transform);
+		}
+
+		static void SpikeyWheel(float z)
+		{
+			GameObject go = Zone("spikeyWheel", z + 3f, 6f);
+			GameObject wheel = O("spikeyWheelGeo", 1f, z + 4f);
+			go.AddComponent<LOCOMOTION_spikeyWheelA>().wheelAnim = wheel.transform;
+			Hurt(1f, z + 4f, wheel.transform);
+		}
+
+		static void SpinCycle(float z)
+		{
+			GameObject go = Zone("spinCycle", z + 3f, 2f);
+			LOCOMOTION_spinCycle s = go.AddComponent<LOCOMOTION_spinCycle>();
+			GameObject geo = O("spinCycleGeo", 1f, z + 4f);
+			s.spinGeo = Make.Anim(geo, "spinCycle_180Turn", 1f, "spinCycle_360Turn", 1f);
+			s.topCollide = Make.Anim(O("spinCycleTop", 1.8f, z + 4f, geo.transform), "spinCycle_colliderOnOff", 1f);
+			s.bottomCollide = Make.Anim(O("spinCycleBottom", 0.2f, z + 4f, geo.transform), "spinCycle_colliderOnOff", 1f);
+			Hurt(1f, z + 4f, geo.transform);
+		}
+
+		static void SpinningTotem(float z)
+		{
+			GameObject go = Zone("spinningTotem", z + 3f, 2f);
+			GameObject totem = O("spinningTotemGeo", 1f, z + 4f);
+			go.AddComponent<TRIGGER_spinningTotem>().moveDownParent = Make.Anim(totem, "spinningTotem_down1", 1f, "spinningTotem_down2", 1f);
+			Hurt(1f, z + 4f, totem.transform);
+		}
+
+		static void NewtonsCradle(float z)
+		{
+			GameObject go = Zone("newtonsCradle", z + 3f, 6f);
+			GameObject balls = O("newtonsCradleBalls", 1f, z + 4f);
+			go.AddComponent<BRAIN_newtonsCradle>().animNode = Make.Anim(balls, "swingAttack", 2f);
+			Hurt(1f, z + 4f, balls.transform);
+		}
+
+		static void RockCrusher(float z)
+		{
+			GameObject go = Zone("rockCrusher", z + 3f, 2f);
+			TRIGGER_rockCrusherPTC c = go.AddComponent<TRIGGER_rockCrusherPTC>();
+			GameObject crusher = O("rockCrusherGeo", 1f, z + 4f);
+			crusher.AddComponent<ANIM_rockCrusher>();
+			c.debrisSmokePTC = new[] { P("crusherDebris", crusher.transform), P("crusherSmoke", crusher.transform) };
+			c.audioNode = Make.Audio(crusher);
+			Hurt(1f, z + 4f, crusher.transform);
+		}
+
+		// Rises while the dodo is near; spikes lie under it.
+		static void HangingPlatform(float z)
+		{
+			GameObject go = Zone("hangingPlatform", z + 3f, 2f);
+			CONTROL_hangingPlatform h = go.AddComponent<CONTROL_hangingPlatform>();
+			GameObject platform = O("hangingPlatformGeo", 2.5f, z + 4f);
+			Make.Box(platform, new Vector3(2f, 0.2f, 2f));
+			h.platformTRANS = platform.transform;
+			h.maxHeight = 3.5f;
+			h.frictionPtc = new[] { P("frictionA", platform.transform), P("frictionB", platform.transform) };
+			h.audioNode = Make.Audio(go);
+			h.audioClips = Make.Clips("hangingPlatform", 2);
+			Hurt(1f, z + 4f, go.transform);
+		}
+
+		// Tips down and up on its own; down, its platform lets the dodo drop onto the spikes.
+		static void HingePlatform(float z)
+		{
+			GameObject go = O("hingePlatform", 1f, z + 4f);
+			Make.Audio(go);
+			BRAIN_hingePlatform h = go.AddComponent<BRAIN_hingePlatform>();
+			h.hingeAnimCtrl = Make.Anim(go, "hingePlatform_down", 0.2f, "hingePlatform_up", 0.2f);
+			h.platformCollider = Make.Box(O("hingePlatformGeo", 2.5f, z + 4f, go.transform), new Vector3(2f, 0.2f, 2f));
+			h.hingeDownSound = Make.Clip("hingeDown");
+			h.hingeUpSound = Make.Clip("hingeUp");
+			Hurt(1f, z + 4f, go.transform);
+		}
+
+		static void SpikedHingePlatform(float z)
+		{
+			GameObject go = Zone("spikedHingePlatform", z + 2f, 6f);
+			Make.Audio(go);
+			GameObject hinge = O("spikedHingeGeo", 2.5f, z + 4f);
+			Make.Anim(hinge, "hingeUp", 0.5f, "hingeDown", 0.5f);
+			CONTROL_spikedHingePlatform h = go.AddComponent<CONTROL_spikedHingePlatform>();
+			h.hingeAnimNode = hinge.GetComponent<Animation>();
+			h.hingePlatformCollider = Make.Box(hinge, new Vector3(2f, 0.2f, 2f));
+			h.hingeSounds = Make.Clips("spikedHinge", 2);
+			Hurt(1f, z + 4f, hinge.transform);
+		}
 	}
 }
