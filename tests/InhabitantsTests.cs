@@ -85,4 +85,41 @@ public class InhabitantsTests : SceneTest
 			Assert.True(Health == 1, hazard + " hurts");
 		}
 	}
+
+	[Fact]
+	public void J27_PlatformsAndMachinesCarryTheDodoAndOpenTheWay()
+	{
+		// the moving platform carries the standing dodo and lets it go when it walks off; its cogs turn
+		Start("movingPlatformTestLevel");
+		Vector3 cog = Named("platformCogA").transform.eulerAngles;
+		Do("hold keyboard_right", "wait 1", "release keyboard_right");
+		float z = Dodo.position.z;
+		Do("wait 2");
+		Assert.Equal("movingPlatformRide", Dodo.parent.gameObject.name);
+		Assert.InRange(Dodo.position.z - z, 1.9f, 2.1f);
+		Assert.NotEqual(cog, Named("platformCogA").transform.eulerAngles);
+		Do("hold keyboard_left", "wait 1", "release keyboard_left");
+		Assert.Null(Dodo.parent);
+
+		// the travelling machine drives forward from its throttle, then the axis change turns it upward
+		Start("travellingMachineTestLevel");
+		Do("hold keyboard_right", "wait 1.4", "release keyboard_right", "wait 2");
+		Assert.True(Named("travellingMachine").transform.position.z > 25f && Playing("throttleForwardSparks"));
+		Do("wait 2");
+		Assert.True(Named("travellingMachine").transform.position.y > 0.8f, "rises after the axis change");
+		Assert.Equal(Named("travellingMachine").transform.position.y + 1f, Dodo.position.y, 1);
+
+		// the pressure pad raises the door; the floor button, the neutral button and the drill react to the dodo
+		Start("pressureDoorTestLevel");
+		Do("hold keyboard_right", "wait 1.2", "release keyboard_right", "wait 2.5");
+		Assert.True(Named("door").transform.position.y >= 3.5f);
+		Assert.Equal(1f, Anim("doorButton")["P2A_platformLever_activate"].speed);
+		Do("hold keyboard_right", "wait 2.6", "release keyboard_right");
+		Assert.Equal(-1f, Anim("doorButton")["P2A_platformLever_activate"].speed);
+		Assert.Equal(1f, Anim("floorButton")["P2A_platformLever_activate"].speed);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right");
+		Assert.Equal(0.025f, Named("neutralButtonGeo").transform.position.y, 3);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right", "wait 0.5");
+		Assert.True(Named("drillBit").transform.rotation.w < 0.9f);
+	}
 }

@@ -428,5 +428,104 @@ namespace Host
 			h.hingeSounds = Make.Clips("spikedHinge", 2);
 			Hurt(1f, z + 4f, hinge.transform);
 		}
+
+		///////////// Platforms and machines (J27)
+
+		[Scene("machineTestLevel", "movingPlatformTestLevel", "travellingMachineTestLevel", "pressureDoorTestLevel")]
+		static void Machines(string name)
+		{
+			Stations(name, "machineTestLevel", new[] { "movingPlatformTestLevel", "travellingMachineTestLevel", "pressureDoorTestLevel" },
+				MovingPlatform, TravellingMachine, PressureDoor);
+		}
+
+		// A low platform (top at y 0.05) that runs between its waypoints, with cogs turning as it goes.
+		static void MovingPlatform(float z)
+		{
+			GameObject platform = O("movingPlatform", -0.05f, z + 2f);
+			Make.Box(platform, new Vector3(2f, 0.2f, 2f));
+			WANDERER_rawMovement move = platform.AddComponent<WANDERER_rawMovement>();
+			Sensor(platform);
+			GameObject ride = O("movingPlatformRide", 0.55f, z + 2f, platform.transform);
+			Make.Box(ride, new Vector3(2f, 1f, 2f), true);
+			ride.AddComponent<TRIGGER_movingPlatform>();
+			CONTROL_platformCogs cogs = platform.AddComponent<CONTROL_platformCogs>();
+			cogs.cogJntOne = O("platformCogA", 0f, z + 1f, platform.transform).transform;
+			cogs.cogJntTwo = O("platformCogB", 0f, z + 3f, platform.transform).transform;
+			cogs.diameter = 0.5f;
+			cogs.horizontal = true;
+			TRIGGER_activateMechanicalWanderer activate = Make.Script<TRIGGER_activateMechanicalWanderer>("movingPlatformActivate");
+			activate.wondererRawMovement = move;
+			activate.startActive = true;
+			Waypoint("platformWaypointA", z - 2f).AddComponent<TRIGGER_mechanicalWaypoint>().enemyParent = move;
+			Waypoint("platformWaypointB", z + 12f).AddComponent<TRIGGER_mechanicalWaypoint>().enemyParent = move;
+		}
+
+		static TRIGGER_travellingMachine Throttle(string name, float z, Transform machine, bool plus)
+		{
+			GameObject go = O(name, 0.3f, z, machine);
+			go.tag = "travellingMachineThrottle";
+			TRIGGER_travellingMachine t = go.AddComponent<TRIGGER_travellingMachine>();
+			t.currentCollider = Make.Box(go, new Vector3(1f, 0.6f, 0.8f), true);
+			t.triggerIsPlus = plus;
+			t.horizontalAxis = true;
+			t.LocoParent = machine;
+			t.throttle = 1f;
+			t.buttonTRANS = O(name + "Button", 0.05f, z, go.transform).transform;
+			t.cogPARENT = O(name + "Cogs", 0.5f, z, machine).transform;
+			t.cogOneTRANS = O(name + "CogA", 0.5f, z, t.cogPARENT).transform;
+			t.cogTwoTRANS = O(name + "CogB", 0.5f, z, t.cogPARENT).transform;
+			t.sparksPTC = P(name + "Sparks", go.transform);
+			t.frictionDustPTC = P(name + "Dust", go.transform);
+			t.machineAudio = Make.Audio(go);
+			t.machineTravel = Make.Clip("machineTravel");
+			t.machineStop = Make.Clip("machineStop");
+			t.machineEndSound = Make.Clip("machineEnd");
+			return t;
+		}
+
+		// The machine's floor is flush with the ground; standing on its back throttle drives it forward (+z),
+		// and the axis change ahead turns it upward.
+		static void TravellingMachine(float z)
+		{
+			GameObject machine = O("travellingMachine", 0f, z + 4f);
+			Make.Box(O("machineFloor", -0.1f, z + 4f, machine.transform), new Vector3(2f, 0.2f, 3f));
+			GameObject ride = O("machineRide", 0.55f, z + 4f, machine.transform);
+			Make.Box(ride, new Vector3(2f, 1f, 3f), true);
+			ride.AddComponent<TRIGGER_movingPlatform>();
+			Throttle("throttleForward", z + 3f, machine.transform, false);
+			Throttle("throttleBack", z + 5f, machine.transform, true);
+			TRIGGER_changeAxis axis = Zone("changeAxis", z + 7f, 1f).AddComponent<TRIGGER_changeAxis>();
+			axis.horizontalAxis = false;
+			axis.reverseSpeed = true;
+		}
+
+		// Standing on the pad raises the door; farther on a floor button, a neutral button and a drill.
+		static void PressureDoor(float z)
+		{
+			GameObject pad = O("doorPad", 0.3f, z + 3f);
+			Make.Box(pad, new Vector3(2f, 0.6f, 1.5f), true);
+			GenericOpenDoor door = pad.AddComponent<GenericOpenDoor>();
+			GameObject doorGeo = O("door", 1.5f, z + 6f);
+			door.doorTrans = doorGeo.transform;
+			door.AnimNode = Make.Anim(doorGeo, "door_open", 1f);
+			door.doorHeightVector = O("doorTop", 3.5f, z + 6f).transform;
+			door.wheelRot = O("doorWheel", 2f, z + 5f).transform;
+			door.useButtonAnim = true;
+			door.buttonNode = FloorButton("doorButton", z + 3f);
+			door.doorAudio = Make.Audio(pad);
+			door.movingAudioClip = Make.Clip("doorMoving");
+			door.endAudioClip = Make.Clip("doorEnd");
+
+			GameObject press = O("floorButtonPress", 0.3f, z + 8f);
+			Make.Box(press, new Vector3(2f, 0.6f, 1f), true);
+			press.AddComponent<TRIGGER_floorButtonPress>().floorButtonAnim = FloorButton("floorButton", z + 8f);
+
+			GameObject neutral = O("neutralButton", 0.3f, z + 10f);
+			Make.Box(neutral, new Vector3(2f, 0.6f, 1f), true);
+			neutral.AddComponent<TRIGGER_neutralButton>().neutralTRANS = O("neutralButtonGeo", 0.05f, z + 10f).transform;
+
+			GameObject drill = Zone("drill", z + 12f, 2f);
+			drill.AddComponent<LOCOMOTION_drill>().wheelAnim = O("drillBit", 1f, z + 13f).transform;
+		}
 	}
 }
