@@ -122,4 +122,41 @@ public class InhabitantsTests : SceneTest
 		Do("hold keyboard_right", "wait 1", "release keyboard_right", "wait 0.5");
 		Assert.True(Named("drillBit").transform.rotation.w < 0.9f);
 	}
+
+	[Fact]
+	public void J28_BouncePadThrowsTheDodoUpAndTheSpringBounces()
+	{
+		Start("bounceTestLevel");
+		Do("hold keyboard_right", "wait 0.3", "press keyboard_jump");
+		Assert.True(Peak(2f) > 3.5f, "thrown far higher than a jump");
+		Assert.Equal("bounce", Anim("bouncySpring").lastPlayed);
+	}
+
+	[Fact]
+	public void J29_SceneWiredTriggersDoTheirPart()
+	{
+		Start("triggerTestLevel");
+		Do("wait 0.2");
+		Assert.True(Named("unloadText").GetComponent<GUIText>().enabled);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right");
+		Assert.Equal("trap_fall", Anim("trap").lastPlayed);
+		Assert.True(Named("trapTrigger").GetComponent<TRIGGER_activateAnim>().used);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right");
+		Assert.False(Named("trapTrigger").GetComponent<TRIGGER_activateAnim>().used);
+		GUITexture help = Named("touchHelp").GetComponent<GUITexture>();
+		Assert.True(help.enabled, "touch help shown");
+		Assert.Equal("touchHelp0", help.texture.name);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right");
+		Assert.True(Named("aspectSign").GetComponent<Collider>().enabled && Named("aspectSign").GetComponent<Renderer>().enabled);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right", "wait 1");
+		GUIText info = Named("infoHelpText").GetComponent<GUIText>();
+		Assert.True(info.enabled && info.color.a >= 1f);
+		Vector3 screen = Camera.main.WorldToScreenPoint(Dodo.position);
+		Assert.Equal(screen.x, info.pixelOffset.x, 1);
+		Do("wait 4");
+		Assert.False(help.enabled, "touch help hidden again");
+		VignetteCTRL vignette = Camera.main.GetComponent<VignetteCTRL>();
+		Material material = (Material)typeof(VignetteCTRL).GetField("curMaterial", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(vignette);
+		Assert.Equal(6f, material.GetFloat("_VignettePower"));
+	}
 }

@@ -527,5 +527,72 @@ namespace Host
 			GameObject drill = Zone("drill", z + 12f, 2f);
 			drill.AddComponent<LOCOMOTION_drill>().wheelAnim = O("drillBit", 1f, z + 13f).transform;
 		}
+
+		///////////// Bounce pad and spring (J28)
+
+		[Scene("bounceTestLevel")]
+		static void Bounce(string name)
+		{
+			Stations(name, "bounceTestLevel", new[] { "bounceTestLevel" }, z =>
+			{
+				GameObject pad = O("bouncePad", 0.3f, z + 3f);
+				Make.Box(pad, new Vector3(2f, 0.6f, 1.5f), true);
+				pad.AddComponent<TRIGGER_bounce>().bounceySpeed = 8f;
+				GameObject spring = O("bouncySpring", 0.3f, z + 3f);
+				spring.tag = "bouncySpring";
+				Make.Anim(spring, "bounce", 0.5f);
+				spring.AddComponent<TRIGGER_bouncySpringA>();
+			});
+		}
+
+		///////////// Scene-wired triggers (J29)
+
+		[Scene("triggerTestLevel")]
+		static void Triggers(string name)
+		{
+			Stations(name, "triggerTestLevel", new[] { "triggerTestLevel" }, z =>
+			{
+				// a trap that plays once when the dodo enters and is re-armed as it leaves
+				GameObject trap = Zone("trapTrigger", z + 3f, 1f);
+				TRIGGER_activateAnim anim = trap.AddComponent<TRIGGER_activateAnim>();
+				anim.animObj = Make.Anim(O("trap", 3f, z + 3f), "trap_fall", 1f);
+				anim.animName = "trap_fall";
+				TRIGGER_simpleExit exit = Zone("trapReset", z + 3f, 1f).AddComponent<TRIGGER_simpleExit>();
+				exit.effectedObj = trap;
+				exit.executeCommand = "resetTrap";
+
+				// switches on the colliders and renderers the aspect-ratio controller holds
+				language_aspectRatioController aspect = Make.Script<language_aspectRatioController>("aspectRatioController");
+				GameObject sign = O("aspectSign", 1f, z + 8f);
+				aspect.collideList = new Collider[] { Make.Box(sign, Vector3.one) };
+				aspect.rendererList = new[] { sign.AddComponent<Renderer>() };
+				aspect.collideList[0].enabled = aspect.rendererList[0].enabled = false;
+				TRIGGER_simpleEnter enter = Zone("aspectEnter", z + 6f, 1f).AddComponent<TRIGGER_simpleEnter>();
+				enter.effectedObj = aspect.gameObject;
+				enter.executeCommand = "enableAll";
+				enter.sendType = true;
+
+				// help text that fades in and follows the dodo while it is near
+				CONTROL_infoHelp help = Zone("infoHelp", z + 10f, 3f).AddComponent<CONTROL_infoHelp>();
+				help.infoText = Make.Text("infoHelpText", 0f, 0f, "Jump!", false);
+				help.infoText.color = new Color(1f, 1f, 1f, 0f);
+				help.targetPosition = GameObject.FindWithTag("CharCtrl_dodo").transform;
+			});
+			Make.Text("unloadText", 0.5f, 0.9f, "Dungeon", false).gameObject.AddComponent<guiText_UnloadStart>();
+
+			GameObject hud = GameObject.FindWithTag("BRAIN_GUI_HUD");
+			mfi_help mfiHelp = Make.Button("touchHelp", 0.5f, 0.5f, 0.4f, 0.3f, false).gameObject.AddComponent<mfi_help>();
+			mfiHelp.textureFuncs = mfiHelp.GetComponent<touchFunctions_GUITEXTURE>();
+			mfiHelp.textureFuncs.defaultCol = new Color(0.5f, 0.5f, 0.5f, 0.5f);
+			mfiHelp.inputTouch = hud.GetComponent<input_touch_gameplay>();
+			mfiHelp.inputMfi = hud.GetComponent<input_mfi_gameplay>();
+			mfiHelp.languageBrain = Make.Script<BRAIN_language>("languageBrain");
+			mfiHelp.helpTextures = Make.Texs("touchHelp", 10);
+			mfiHelp.isForTouch = true;
+
+			VignetteCTRL vignette = Camera.main.gameObject.AddComponent<VignetteCTRL>();
+			vignette.curShader = new Shader("vignette");
+			vignette.VignettePower = 9f;
+		}
 	}
 }
