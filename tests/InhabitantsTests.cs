@@ -1,0 +1,162 @@
+// Enemies, hazards, platforms and machines, the bounce pad and scene-wired triggers (J25..J29), played in
+// the host's test levels (host/Scenes/Inhabitants.cs): the dodo starts at z 20, its station just ahead.
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class InhabitantsTests : SceneTest
+{
+	static GameObject Named(string name) { return Engine.sceneObjects.First(g => g.name == name); }
+	static Transform Dodo { get { return GameObject.FindWithTag("CharCtrl_dodo").transform; } }
+	static int Health { get { return Find<BRAIN_health>("BRAIN_game").playerHealth; } }
+
+	// Runs the commands frame by frame from the last one on and gives the dodo's highest point meanwhile.
+	static float Peak(float seconds)
+	{
+		float peak = Dodo.position.y;
+		for (int i = 0; i < seconds / 0.02f; i++) { Do("frame"); peak = Math.Max(peak, Dodo.position.y); }
+		return peak;
+	}
+
+	[Fact]
+	public void J25_EnemiesHurtTheDodoAndDieUnderItsLanding()
+	{
+		// walking into each: hurt; jumping onto each: it dies and the dodo bounces up again
+		var enemies = new[] {
+			("wanderer", "hold keyboard_right|wait 2", "hold keyboard_right|wait 1|press keyboard_jump|wait 0.7", (Func<bool>)(() =>
+				Named("wandererSkin").GetComponent<Animation>().lastPlayed == "wonderer_death" && !Named("wandererGeo").GetComponent<Collider>().enabled)),
+			("smallEnemy", "hold keyboard_right|wait 2", "hold keyboard_right|wait 1|press keyboard_jump|wait 0.7", () =>
+				Named("smallEnemySkin").GetComponent<Animation>().lastPlayed == "wonderer_death"),
+			("rat", "hold keyboard_right|wait 2", "hold keyboard_right|wait 0.6|press keyboard_jump|wait 0.8", () =>
+				Named("rat").GetComponent<Animation>().lastPlayed == "ratB_deathA"),
+			("ghost", "wait 4.6", "hold keyboard_right|wait 2.3|press keyboard_jump|wait 0.5", () =>
+				Named("ghostGeo").GetComponent<Animation>().lastPlayed == "ghostA_deathA"),
+		};
+		foreach (var (enemy, walkIn, jumpOn, dead) in enemies)
+		{
+			Start(enemy + "TestLevel");
+			Do(walkIn.Split('|'));
+			Assert.True(Health == 1, enemy + " hurts");
+			Start(enemy + "TestLevel");
+			Do(jumpOn.Split('|'));
+			float y = Dodo.position.y;
+			Assert.True(Peak(0.5f) > y + 0.3f && dead(), enemy + " dies and the dodo bounces");
+			Assert.Equal(0, Health);
+		}
+		// the fireball flies at the standing dodo; the mechanical wanderer runs, pauses and shakes at its waypoint
+		Assert.True(Named("fireBall").transform.position.z < 25f);
+		Start("mechanicalWandererTestLevel");
+		Do("wait 3");
+		Assert.Equal("CAMERA_shake", Named("mechanicalShakeSide").GetComponent<Animation>().lastPlayed);
+		Assert.Equal(0f, Named("mechanicalWanderer").GetComponent<WANDERER_rawMovement>().walkSpeed);
+		Start("mechanicalWandererTestLevel");
+		Do("hold keyboard_right", "wait 1.5");
+		Assert.Equal(1, Health);
+	}
+
+	static Animation Anim(string name) { return Named(name).GetComponent<Animation>(); }
+	static bool Playing(string name) { return Named(name).GetComponent<ParticleSystem>().isPlaying; }
+
+	[Fact]
+	public void J26_HazardsRunTheirCycleAndHurt()
+	{
+		const string walkIn = "hold keyboard_right|wait 1.9";
+		var hazards = new (string, string, Func<bool>)[] {
+			("fallingRocks", walkIn, () => Named("rock").transform.position.y < 4f && Anim("rocksWarmup").lastPlayed == "rocks_warmup"),
+			("fallingBooby", walkIn, () => Named("booby").transform.position.y < 7f),
+			("gargoyleFire", walkIn, () => Playing("fireA")),
+			("guillotine", walkIn, () => Anim("guillotineBlade").lastPlayed == "guillotine_attack" && Playing("impactSparks")),
+			("spikedStick", walkIn, () => Anim("spikedStick").lastPlayed == "spikedStick_attackA" && Anim("spikedStickButton").lastPlayed != null),
+			("spikeyWheel", walkIn, () => Named("spikeyWheelGeo").transform.rotation.w < 0.9f),
+			("spinCycle", walkIn, () => Anim("spinCycleGeo").lastPlayed == "spinCycle_180Turn" && Anim("spinCycleTop").lastPlayed != null),
+			("spinningTotem", walkIn, () => Anim("spinningTotemGeo").lastPlayed == "spinningTotem_down1"),
+			("newtonsCradle", walkIn, () => Anim("newtonsCradleBalls").IsPlaying("swingAttack")),
+			("rockCrusher", walkIn, () => Playing("crusherDebris") && Playing("crusherSmoke")),
+			("hangingPlatform", walkIn, () => Named("hangingPlatformGeo").transform.position.y > 2.6f),
+			("hingePlatform", "wait 3.3|" + walkIn, () => Anim("hingePlatform").lastPlayed == "hingePlatform_down" && !Named("hingePlatformGeo").GetComponent<Collider>().enabled),
+			("spikedHingePlatform", "wait 3.3|" + walkIn, () => Anim("spikedHingeGeo").lastPlayed == "hingeDown" && !Named("spikedHingeGeo").GetComponent<Collider>().enabled),
+		};
+		foreach (var (hazard, commands, cycle) in hazards)
+		{
+			Start(hazard + "TestLevel");
+			Do(commands.Split('|'));
+			Assert.True(cycle(), hazard + " runs its cycle");
+			Assert.True(Health == 1, hazard + " hurts");
+		}
+	}
+
+	[Fact]
+	public void J27_PlatformsAndMachinesCarryTheDodoAndOpenTheWay()
+	{
+		// the moving platform carries the standing dodo and lets it go when it walks off; its cogs turn
+		Start("movingPlatformTestLevel");
+		Vector3 cog = Named("platformCogA").transform.eulerAngles;
+		Do("hold keyboard_right", "wait 1", "release keyboard_right");
+		float z = Dodo.position.z;
+		Do("wait 2");
+		Assert.Equal("movingPlatformRide", Dodo.parent.gameObject.name);
+		Assert.InRange(Dodo.position.z - z, 1.9f, 2.1f);
+		Assert.NotEqual(cog, Named("platformCogA").transform.eulerAngles);
+		Do("hold keyboard_left", "wait 1", "release keyboard_left");
+		Assert.Null(Dodo.parent);
+
+		// the travelling machine drives forward from its throttle, then the axis change turns it upward
+		Start("travellingMachineTestLevel");
+		Do("hold keyboard_right", "wait 1.4", "release keyboard_right", "wait 2");
+		Assert.True(Named("travellingMachine").transform.position.z > 25f && Playing("throttleForwardSparks"));
+		Do("wait 2");
+		Assert.True(Named("travellingMachine").transform.position.y > 0.8f, "rises after the axis change");
+		Assert.Equal(Named("travellingMachine").transform.position.y + 1f, Dodo.position.y, 1);
+
+		// the pressure pad raises the door; the floor button, the neutral button and the drill react to the dodo
+		Start("pressureDoorTestLevel");
+		Do("hold keyboard_right", "wait 1.2", "release keyboard_right", "wait 2.5");
+		Assert.True(Named("door").transform.position.y >= 3.5f);
+		Assert.Equal(1f, Anim("doorButton")["P2A_platformLever_activate"].speed);
+		Do("hold keyboard_right", "wait 2.6", "release keyboard_right");
+		Assert.Equal(-1f, Anim("doorButton")["P2A_platformLever_activate"].speed);
+		Assert.Equal(1f, Anim("floorButton")["P2A_platformLever_activate"].speed);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right");
+		Assert.Equal(0.025f, Named("neutralButtonGeo").transform.position.y, 3);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right", "wait 0.5");
+		Assert.True(Named("drillBit").transform.rotation.w < 0.9f);
+	}
+
+	[Fact]
+	public void J28_BouncePadThrowsTheDodoUpAndTheSpringBounces()
+	{
+		Start("bounceTestLevel");
+		Do("hold keyboard_right", "wait 0.3", "press keyboard_jump");
+		Assert.True(Peak(2f) > 3.5f, "thrown far higher than a jump");
+		Assert.Equal("bounce", Anim("bouncySpring").lastPlayed);
+	}
+
+	[Fact]
+	public void J29_SceneWiredTriggersDoTheirPart()
+	{
+		Start("triggerTestLevel");
+		Do("wait 0.2");
+		Assert.True(Named("unloadText").GetComponent<GUIText>().enabled);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right");
+		Assert.Equal("trap_fall", Anim("trap").lastPlayed);
+		Assert.True(Named("trapTrigger").GetComponent<TRIGGER_activateAnim>().used);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right");
+		Assert.False(Named("trapTrigger").GetComponent<TRIGGER_activateAnim>().used);
+		GUITexture help = Named("touchHelp").GetComponent<GUITexture>();
+		Assert.True(help.enabled, "touch help shown");
+		Assert.Equal("touchHelp0", help.texture.name);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right");
+		Assert.True(Named("aspectSign").GetComponent<Collider>().enabled && Named("aspectSign").GetComponent<Renderer>().enabled);
+		Do("hold keyboard_right", "wait 1", "release keyboard_right", "wait 1");
+		GUIText info = Named("infoHelpText").GetComponent<GUIText>();
+		Assert.True(info.enabled && info.color.a >= 1f);
+		Vector3 screen = Camera.main.WorldToScreenPoint(Dodo.position);
+		Assert.Equal(screen.x, info.pixelOffset.x, 1);
+		Do("wait 4");
+		Assert.False(help.enabled, "touch help hidden again");
+		VignetteCTRL vignette = Camera.main.GetComponent<VignetteCTRL>();
+		Material material = (Material)typeof(VignetteCTRL).GetField("curMaterial", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(vignette);
+		Assert.Equal(6f, material.GetFloat("_VignettePower"));
+	}
+}
