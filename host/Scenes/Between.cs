@@ -8,8 +8,7 @@ namespace Host
 		// The ten language texts of a touchFunctions_GUITEXT, in the game's language order.
 		public static touchFunctions_GUITEXT Lang(touchFunctions_GUITEXT t, params string[] s)
 		{
-			t.englishText = s[0]; t.frenchText = s[1]; t.germanText = s[2]; t.spanishText = s[3]; t.italianText = s[4];
-			t.portugueseText = s[5]; t.russianText = s[6]; t.chineseText = s[7]; t.japaneseText = s[8]; t.koreanText = s[9];
+			Make.Say(t, s);
 			t.selectCol = new Color(1f, 0.8f, 0.2f, 1f);
 			return t;
 		}

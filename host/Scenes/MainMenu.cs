@@ -25,8 +25,7 @@ namespace Host
 			touchFunctions_GUITEXT t = Make.TextButton(name, x, y, "", enabled, w, h);
 			t.transform.parent = parent;
 			string[] s = texts.Split('|');
-			t.englishText = s[0]; t.frenchText = s[1]; t.germanText = s[2]; t.spanishText = s[3]; t.italianText = s[4];
-			t.portugueseText = s[5]; t.russianText = s[6]; t.chineseText = s[7]; t.japaneseText = s[8]; t.koreanText = s[9];
+			Make.Say(t, s);
 			t.selectCol = new Color(1f, 0.6f, 0f, 1f);
 			t.defaultTouchScale = new Vector3(1f, 1f, 1f);
 			t.largeTouchScale = new Vector3(1.2f, 1.2f, 1.2f);
