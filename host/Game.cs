@@ -41,7 +41,7 @@ namespace Host
 			}
 		}
 
-		public static void Wait(float seconds)
+		static void Wait(float seconds)
 		{
 			int frames = Math.Max(1, (int)Math.Round(seconds / Engine.frameStep));
 			for (int i = 0; i < frames; i++) Frame();
@@ -49,19 +49,19 @@ namespace Host
 
 		static void Finger(int id, float x, float y, TouchPhase phase) { fingers[id] = new Touch(id, new Vector2(x, y), phase); }
 
-		public static void Tap(float x, float y)
+		static void Tap(float x, float y)
 		{
 			Finger(9, x, y, TouchPhase.Began); Frame();
 			Finger(9, x, y, TouchPhase.Ended); Frame();
 		}
 
-		public static void Press(string button)
+		static void Press(string button)
 		{
 			Input.SetButton(button, true); Frame();
 			Input.SetButton(button, false); Frame();
 		}
 
-		public static void Key(KeyCode key)
+		static void Key(KeyCode key)
 		{
 			Input.SetKey(key, true); Frame();
 			Input.SetKey(key, false); Frame();

@@ -29,8 +29,6 @@ namespace Host
 
 		static Dictionary<string, MethodInfo> builders;
 
-		public static IEnumerable<string> names { get { Find(); return builders.Keys; } }
-
 		static void Find()
 		{
 			if (builders != null) return;
@@ -42,8 +40,6 @@ namespace Host
 					if (a != null) foreach (string n in a.names) builders[n] = m;
 				}
 		}
-
-		public static bool Has(string name) { Find(); return builders.ContainsKey(name); }
 
 		// Builds the named scene into the (empty) engine scene; an unknown name leaves it empty.
 		public static void Build(string name)

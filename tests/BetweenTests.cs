@@ -85,12 +85,12 @@ public class BetweenTests : SceneTest
 	public void LevelAchievementKeptOffline()
 	{
 		Start("statsScreen");
-		BRAIN_gameCenterStatsScreen gc = System.Linq.Enumerable.First(Engine.sceneObjects, g => g.name == "BRAIN_gameCenter").GetComponent<BRAIN_gameCenterStatsScreen>();
+		BRAIN_gameCenterStatsScreen gc = Named<BRAIN_gameCenterStatsScreen>("BRAIN_gameCenter");
 		gc.achievementAchieved(gc.iPhoneLevelAchieveID("dungeonLevel4"));
 		Assert.Equal("ddmPDAch001_", PlayerPrefs.GetString("offlineIdList"));
 	}
 
-	static Vector3 At(string name) { return System.Linq.Enumerable.First(Engine.sceneObjects, g => g.name == name).transform.position; }
+	static Vector3 At(string name) { return Named<Transform>(name).position; }
 
 	// J31: with the key, the lock button at the first door unlocks it: room, key and checkpoint saved, loading screen.
 	[Fact]

@@ -5,7 +5,6 @@ using Xunit;
 
 public class GameplayTests : SceneTest
 {
-	static GameObject Named(string name) { return Engine.sceneObjects.First(g => g.name == name); }
 	static Vector3 Dodo { get { return GameObject.FindWithTag("CharCtrl_dodo").transform.position; } }
 	static BRAIN_health Health { get { return Find<BRAIN_health>("BRAIN_game"); } }
 	static BRAIN_eggs Eggs { get { return Find<BRAIN_eggs>("BRAIN_game"); } }
@@ -121,7 +120,6 @@ public class GameplayTests : SceneTest
 
 public class GameplayMenuTests : SceneTest
 {
-	static GameObject Named(string name) { return Engine.sceneObjects.First(g => g.name == name); }
 	static bool MusicPlaying { get { return Find<AudioSource>("MUSICNODE").isPlaying; } }
 
 	[Fact]

@@ -7,7 +7,6 @@ using Xunit;
 
 public class InhabitantsTests : SceneTest
 {
-	static GameObject Named(string name) { return Engine.sceneObjects.First(g => g.name == name); }
 	static Transform Dodo { get { return GameObject.FindWithTag("CharCtrl_dodo").transform; } }
 	static int Health { get { return Find<BRAIN_health>("BRAIN_game").playerHealth; } }
 

@@ -12,25 +12,24 @@ public class MainMenuTests : SceneTest
 	const string language = "touch 256 553", music = "touch 256 461", reset = "touch 256 369", credits = "touch 256 276", back = "touch 256 184";
 	const string yes = "touch 410 307", no = "touch 614 307", buyFull = "touch 819 92";
 
-	static GameObject Obj(string name) { return Engine.sceneObjects.First(go => go.name == name); }
 
 	[Fact]
-	public void J5_texts_in_the_chosen_language_first_run_prefs_and_background()
+	public void J5_TextsInTheChosenLanguageFirstRunPrefsAndBackground()
 	{
 		Start("mainMenuLevel");
 		PlayerPrefs.SetInt("selectedLanguage", 6);
 		Do("screen 1136 640", "wait 0.5");
-		Assert.Equal("Играть", Obj("textPlay").GetComponent<GUIText>().text);
-		Assert.Equal("russianFont", Obj("textPlay").GetComponent<GUIText>().font.name);
-		Assert.Equal("Купить полную версию", Obj("textBuyFull").GetComponent<GUIText>().text);
+		Assert.Equal("Играть", Named("textPlay").GetComponent<GUIText>().text);
+		Assert.Equal("russianFont", Named("textPlay").GetComponent<GUIText>().font.name);
+		Assert.Equal("Купить полную версию", Named("textBuyFull").GetComponent<GUIText>().text);
 		Assert.Equal(1, PlayerPrefs.GetInt("doorKey"));
 		Assert.Equal("cutSceneA1", PlayerPrefs.GetString("savedCheckPoint"));
-		Assert.True(Obj("bg_iPhone5").GetComponent<Renderer>().enabled);
-		Assert.False(Obj("bg_iPad").GetComponent<Renderer>().enabled);
+		Assert.True(Named("bg_iPhone5").GetComponent<Renderer>().enabled);
+		Assert.False(Named("bg_iPad").GetComponent<Renderer>().enabled);
 	}
 
 	[Fact]
-	public void J6_play_tutorial_costumes_and_credits_load_their_scenes()
+	public void J6_PlayTutorialCostumesAndCreditsLoadTheirScenes()
 	{
 		foreach (string[] c in new[] { new[] { play, "loadingScreen" }, new[] { tutorial, "tutorialLevel" }, new[] { costumes, "costumeLevel" } })
 		{
@@ -47,20 +46,20 @@ public class MainMenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J7_options_music_back_and_language()
+	public void J7_OptionsMusicBackAndLanguage()
 	{
 		Start("mainMenuLevel");
 		Do("frame", options, "wait 3.2", music, "frame");
 		Assert.Equal(0, PlayerPrefs.GetInt("musicMaster"));
 		Do(back, "wait 3.2");
-		Assert.Equal(0.25f, Obj("mainMenuPage1").transform.localPosition.x);
+		Assert.Equal(0.25f, Named("mainMenuPage1").transform.localPosition.x);
 		Do(options, "wait 3.2", language, "wait 1.6");
 		Assert.Equal("languageScreen", Level);
 		Assert.Equal(1, PlayerPrefs.GetInt("startMenuConfig"));
 	}
 
 	[Fact]
-	public void J8_reset_no_goes_back_yes_deletes_all_prefs()
+	public void J8_ResetNoGoesBackYesDeletesAllPrefs()
 	{
 		Start("mainMenuLevel");
 		Do("frame", options, "wait 3.2", reset, "wait 0.5");
@@ -74,14 +73,14 @@ public class MainMenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J9_buy_full_opens_the_store()
+	public void J9_BuyFullOpensTheStore()
 	{
 		Start("mainMenuLevel");
 		Assert.Contains("opened URL: amzn://apps/android?p=com.GalteRio.DodoMasterAM", Do("frame", buyFull, "frame"));
 	}
 
 	[Fact]
-	public void J10_controller_pad_and_A_pick_tutorial()
+	public void J10_ControllerPadAndAPickTutorial()
 	{
 		Start("mainMenuLevel");
 		Do("joystick on", "axis droid_dpad_V 1", "axis droid_dpad_V 0", "key JoystickButton0", "wait 1.6");
@@ -90,7 +89,7 @@ public class MainMenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J10_keyboard_down_and_jump_pick_costumes()
+	public void J10_KeyboardDownAndJumpPickCostumes()
 	{
 		Start("mainMenuLevel");
 		Do("frame", "press keyboard_down", "press keyboard_down", "press keyboard_jump", "wait 1.6");
@@ -98,7 +97,7 @@ public class MainMenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J11_game_center_not_signed_in_keeps_the_offline_list_and_saves()
+	public void J11_GameCenterNotSignedInKeepsTheOfflineListAndSaves()
 	{
 		string path = Path.GetTempFileName();
 		try
@@ -119,7 +118,7 @@ public class MainMenuTests : SceneTest
 	}
 
 	[Fact]
-	public void A_tap_outside_every_button_changes_nothing()
+	public void ATapOutsideEveryButtonChangesNothing()
 	{
 		Start("mainMenuLevel");
 		Do("wait 1");
@@ -134,7 +133,7 @@ public class MainMenuTests : SceneTest
 	const string mmYes = "touch 432 145", mmNo = "touch 592 145";
 
 	[Fact]
-	public void J12_3d_menu_settings_reset_no_back_and_play()
+	public void J12_3dMenuSettingsResetNoBackAndPlay()
 	{
 		Start("mainMenuTouchLevel");
 		PlayerPrefs.SetInt("startMenuConfig", 0);
@@ -144,7 +143,7 @@ public class MainMenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J12_3d_menu_reset_yes_deletes_all_prefs()
+	public void J12_3dMenuResetYesDeletesAllPrefs()
 	{
 		Start("mainMenuTouchLevel");
 		PlayerPrefs.SetInt("startMenuConfig", 0);

@@ -18,6 +18,7 @@ public abstract class SceneTest
 		return last;
 	}
 	protected static string Level { get { return Application.loadedLevelName; } }
+	protected static GameObject Named(string name) { return Engine.sceneObjects.First(go => go.name == name); }
 	protected static T Named<T>(string name) where T : Component { return Engine.sceneObjects.Where(go => go.name == name).Select(go => go.GetComponent<T>()).FirstOrDefault(c => c != null); }
 	protected static T Find<T>(string tag) where T : Component { GameObject go = GameObject.FindWithTag(tag); return go == null ? null : go.GetComponent<T>(); }
 }

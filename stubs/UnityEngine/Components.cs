@@ -6,11 +6,11 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public class Texture : Object { }
-	public class Texture2D : Texture { public Texture2D(string name) { this.name = name; } public Texture2D() { } }
+	public class Texture2D : Texture { public Texture2D(string name) { this.name = name; } }
 	public class RenderTexture : Texture { }
-	public class AudioClip : Object { public AudioClip(string name) { this.name = name; } public AudioClip() { } }
-	public class Font : Object { public Font(string name) { this.name = name; } public Font() { } }
-	public class Shader : Object { public Shader(string name) { this.name = name; } public Shader() { } }
+	public class AudioClip : Object { public AudioClip(string name) { this.name = name; } }
+	public class Font : Object { public Font(string name) { this.name = name; } }
+	public class Shader : Object { public Shader(string name) { this.name = name; } }
 
 	public class Material : Object
 	{
@@ -41,11 +41,10 @@ namespace UnityEngine
 		public bool isPlaying;
 		public float emissionRate = 10f;
 		public bool enableEmission = true;
-		public int clears;
 		public void Play() { isPlaying = true; }
 		public void Play(bool withChildren) { Play(); }
 		public void Stop() { isPlaying = false; }
-		public void Clear() { clears++; }
+		public void Clear() { }
 	}
 
 	public class AudioSource : Behaviour
@@ -54,8 +53,7 @@ namespace UnityEngine
 		public float volume = 1f;
 		public bool loop;
 		public bool isPlaying { get; private set; }
-		public int plays;
-		public void Play() { isPlaying = true; plays++; }
+		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
 		public void Pause() { isPlaying = false; }
 	}
@@ -179,7 +177,7 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60f;
+		const float fieldOfView = 60f;
 
 		public static Camera main
 		{

@@ -8,7 +8,7 @@ using System.Reflection;
 namespace UnityEngine
 {
 	public class YieldInstruction { }
-	public class Coroutine : YieldInstruction { internal Engine.Routine routine; }
+	public class Coroutine : YieldInstruction { }
 	public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
 	public sealed class WaitForFixedUpdate : YieldInstruction { }
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
@@ -128,9 +128,7 @@ namespace UnityEngine
 			RunStarts();
 			foreach (MonoBehaviour mb in behaviours.ToArray())
 				if (mb.enabled && mb.started && !mb.destroyed) Call(mb, "Update", null, false);
-			Resume(r => r.wait == null ? r.yieldFrame < frame
-				: r.wait is WaitForSeconds ? Time.time >= r.resumeAt
-				: r.wait is Coroutine c && (c.routine == null || c.routine.done));
+			Resume(r => r.wait == null ? r.yieldFrame < frame : r.wait is WaitForSeconds && Time.time >= r.resumeAt);
 			foreach (MonoBehaviour mb in behaviours.ToArray())
 			{
 				if (mb.destroyed) continue;
@@ -152,12 +150,6 @@ namespace UnityEngine
 			Resume(r => r.wait is WaitForEndOfFrame);
 			Input.EndFrame();
 			if (pendingLevel != null) LoadScene(pendingLevel);
-		}
-
-		public static void Run(float seconds)
-		{
-			int frames = (int)Math.Round(seconds / frameStep);
-			for (int i = 0; i < frames; i++) Frame();
 		}
 
 		// Back to a fresh engine: no scene, time at zero, no input.
@@ -190,12 +182,11 @@ namespace UnityEngine
 
 		internal static Coroutine StartRoutine(MonoBehaviour owner, IEnumerator body, string name)
 		{
+			if (body == null) return new Coroutine();
 			Routine r = new Routine { body = body, name = name };
-			Coroutine handle = new Coroutine { routine = r };
-			if (body == null) return handle;
 			owner.routines.Add(r);
 			Step(owner, r);
-			return handle;
+			return new Coroutine();
 		}
 
 		static void Step(MonoBehaviour owner, Routine r)

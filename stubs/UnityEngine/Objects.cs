@@ -34,9 +34,7 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject go = original as GameObject;
-			if (ReferenceEquals(go, null)) return ReferenceEquals(original, null) ? null : original.Shallow();
-			GameObject copy = Engine.Clone(go);
+			GameObject copy = Engine.Clone((GameObject)original);
 			copy.transform.parent = null;
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
@@ -157,7 +155,6 @@ namespace UnityEngine
 		public Vector3 localPosition { get { return localPos; } set { localPos = value; } }
 		public Quaternion localRotation { get { return localRot; } set { localRot = value; } }
 		public Vector3 localScale { get { return localScl; } set { localScl = value; } }
-		public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRot = Quaternion.Euler(value.x, value.y, value.z); } }
 
 		public Quaternion rotation
 		{
@@ -207,8 +204,6 @@ namespace UnityEngine
 		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
 		public void Translate(float x, float y, float z) { position = position + rotation * new Vector3(x, y, z); }
 		public void Rotate(float x, float y, float z) { localRot = localRot * Quaternion.Euler(x, y, z); }
-		public Vector3 forward { get { return rotation * new Vector3(0f, 0f, 1f); } }
-		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 	}
 
 	public class MonoBehaviour : Behaviour

@@ -24,7 +24,6 @@ public class BRAIN_completionScreen : MonoBehaviour {
 	public input_mfi_congratsCredits mfiInputScript;
 	public pickwalk_congratsCredits pickwalkControl;
 	bool joystickConnected;
-	bool joystickDetected;
 	int connectedJoystickLen;
 
 	// only on the completion screen
@@ -45,7 +44,6 @@ public class BRAIN_completionScreen : MonoBehaviour {
 
 		// input setup
 		initialInputSetup();
-		StartCoroutine( mfiConnectionCheck() );
 	}
 
 	void initialInputSetup()
@@ -65,49 +63,6 @@ public class BRAIN_completionScreen : MonoBehaviour {
 		else
 		{
 			touchInputScript.enableInput();
-		}
-	}
-
-	IEnumerator mfiConnectionCheck()
-	{
-		for (;;)
-		{
-			connectedJoystickLen = Input.GetJoystickNames().Length;
-
-			if ( connectedJoystickLen > 0 )
-			{
-				if ( Input.GetJoystickNames()[0] == string.Empty ) { joystickDetected = false; } else { joystickDetected = true; }
-			}
-			else
-			{
-				joystickDetected = false;
-			}
-
-			if (joystickDetected)
-			{
-				if (joystickConnected == false)
-				{
-					joystickConnected = true;
-					touchInputScript.disableInput();
-					mfiInputScript.enableMfiInput();
-					pickwalkControl.setDefaultActiveButton();
-				}
-			}
-			else
-			{
-				if (joystickConnected)
-				{
-					joystickConnected = false;
-					mfiInputScript.disableMfiInput();
-					menuOnTouchUp();
-					reviewOnTouchUp();
-					twitterOnTouchUp();
-					facebookOnTouchUp();
-					touchInputScript.enableInput();
-				}
-			}
-
-			yield return new WaitForSeconds (1f);
 		}
 	}
 
