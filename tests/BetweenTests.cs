@@ -157,7 +157,8 @@ public class BetweenTests : SceneTest
 		Assert.Equal(2f, cam.y, 1);
 	}
 
-	// J33: all locks open: the exit door rises as the dodo reaches it; walking out loads the final level.
+	// J33: all locks open: the exit door rises as the dodo reaches it and blocks the way until it is up;
+	// walking out loads the final level.
 	[Fact]
 	public void ExitDoorRisesAndLeadsToFinalLevel()
 	{
@@ -167,9 +168,10 @@ public class BetweenTests : SceneTest
 		PlayerPrefs.SetInt("doorRoomStartPosIndex", 1);
 		Assert.Contains("texture exitBeckon", Do("wait 1", "show"));
 		float closed = At("exitDoorGeo").y;
-		Do("hold keyboard_right", "wait 0.6", "release keyboard_right", "wait 1");
+		Do("hold keyboard_right", "wait 4");
+		Assert.Equal("doorRoomLevel1", Level);
 		Assert.True(At("exitDoorGeo").y > closed);
-		Do("hold keyboard_right", "wait 1", "release keyboard_right", "wait 2");
+		Do("wait 6", "release keyboard_right", "wait 2");
 		Assert.Equal("finalLevel", Level);
 		Assert.Equal("doorRoomLevel1", PlayerPrefs.GetString("savedCheckPoint"));
 	}

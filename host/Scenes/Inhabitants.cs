@@ -563,7 +563,7 @@ namespace Host
 
 				// switches on the colliders and renderers the aspect-ratio controller holds
 				language_aspectRatioController aspect = Make.Script<language_aspectRatioController>("aspectRatioController");
-				GameObject sign = O("aspectSign", 1f, z + 8f);
+				GameObject sign = O("aspectSign", 3f, z + 8f); // above the dodo's head
 				aspect.collideList = new Collider[] { Make.Box(sign, Vector3.one) };
 				aspect.rendererList = new[] { sign.AddComponent<Renderer>() };
 				aspect.collideList[0].enabled = aspect.rendererList[0].enabled = false;

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: plain physics. Colliders are axis-aligned boxes; a CharacterController
-// lands on the top of solid boxes; trigger contacts are found each FixedUpdate; Raycast hits the nearest box.
+// lands on the top of solid boxes and is stopped sideways by those above its step height; trigger contacts
+// are found each FixedUpdate; Raycast hits the nearest box.
 using System;
 using System.Collections.Generic;
 
@@ -53,16 +54,26 @@ namespace UnityEngine
 			min = c - half; max = c + half;
 		}
 
-		// Moves by the delta; a downward move stops on the top of a solid box below.
+		// Moves by the delta; sideways it stops at a solid box that stands above the step height (Unity's
+		// default 0.3) and reaches above its foot below its head; a downward move stops on the top of a solid box below.
 		public CollisionFlags Move(Vector3 motion)
 		{
 			Vector3 start = transform.position;
 			Vector3 end = start + motion;
 			CollisionFlags flags = CollisionFlags.None;
 			isGrounded = false;
+			float foot = start.y + center.y - height / 2f;
+			foreach (Collider c in Engine.colliders)
+			{
+				if (!c.enabled || c.isTrigger || c == this || c.destroyed) continue;
+				Vector3 min, max;
+				c.Box(out min, out max);
+				if (max.y <= foot + 0.3f || min.y >= foot + height) continue;
+				end.x = Stop(start.x, end.x, min.x, max.x, start.z, min.z, max.z);
+				end.z = Stop(start.z, end.z, min.z, max.z, end.x, min.x, max.x);
+			}
 			if (motion.y <= 0f)
 			{
-				float foot = start.y + center.y - height / 2f;
 				float newFoot = foot + motion.y;
 				float best = float.NegativeInfinity;
 				foreach (Collider c in Engine.colliders)
@@ -83,6 +94,16 @@ namespace UnityEngine
 			transform.position = end;
 			velocity = Time.deltaTime > 0f ? (end - start) / Time.deltaTime : Vector3.zero;
 			return flags;
+		}
+
+		// Along one axis from a to b: stops at the near face of the box [lo, hi] that the move would enter,
+		// when the controller at o on the other axis is across the box's range [olo, ohi] there.
+		float Stop(float a, float b, float lo, float hi, float o, float olo, float ohi)
+		{
+			if (o + radius <= olo || o - radius >= ohi) return b;
+			if (b > a && a + radius <= lo + 0.001f && b + radius > lo) return lo - radius;
+			if (b < a && a - radius >= hi - 0.001f && b - radius < hi) return hi + radius;
+			return b;
 		}
 	}
 
