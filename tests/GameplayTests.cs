@@ -148,16 +148,18 @@ public class GameplayMenuTests : SceneTest
 	public void J22_PauseMenuByControllerAndKeyboard()
 	{
 		Start("dungeonLevel1A");
-		Do("wait 0.5", "press keyboard_pause");
+		Do("wait 0.5", "press keyboard_pause", "press keyboard_pause");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.Contains("text \"Resume\"", Do("show"));
-		Do("touch 205 384", "wait 0.1");
+		Do("touch 205 384", "wait 1");
 		Assert.Equal(1f, Time.timeScale);
-		Do("joystick on", "wait 1.1", "key JoystickButton10", "wait 0.1");
+		Do("joystick on", "wait 1.1", "press keyboard_pause");
 		Assert.Equal(0f, Time.timeScale);
 		Do("key JoystickButton0", "wait 0.1");
 		Assert.Equal(1f, Time.timeScale);
-		Do("key JoystickButton10", "wait 0.1", "axis droid_dpad_H 1", "axis droid_dpad_H 0", "axis droid_dpad_H 1", "axis droid_dpad_H 0", "key JoystickButton0", "wait 2");
+		Do("key JoystickButton10", "wait 0.1");
+		Assert.Equal(0f, Time.timeScale);
+		Do("axis droid_dpad_H 1", "axis droid_dpad_H 0", "axis droid_dpad_H 1", "axis droid_dpad_H 0", "key JoystickButton0", "wait 2");
 		Assert.Equal("mainMenuLevel", Level);
 	}
 

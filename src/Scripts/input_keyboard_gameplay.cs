@@ -72,7 +72,7 @@ public class input_keyboard_gameplay : MonoBehaviour
 			this.kbSmash = true;
 		}
 
-		if (Input.GetButtonDown("keyboard_pause"))
+		if (Input.GetButtonDown("keyboard_pause") && Time.timeScale > 0f)
 		{
 			this.kbPause = true;
 		}
@@ -137,6 +137,7 @@ public class input_keyboard_gameplay : MonoBehaviour
 			this.guiHudTouchBRAIN.hideHealthEggsGUI();
 			this.guiHudTouchBRAIN.showPauseGUI();
 			this.guiHudTouchBRAIN.gameplayTouchInput.changeInputIndex(1);
+			this.guiHudTouchBRAIN.gameplayMfiInput.gameModeIndex(1);
 		}
 
 	}
