@@ -188,11 +188,14 @@ public class GameplayMenuTests : SceneTest
 	public void J24_HatWornAndTextsInTheChosenLanguage()
 	{
 		Start("dungeonLevel1A");
-		PlayerPrefs.SetInt("currentHat", 2);
+		PlayerPrefs.SetInt("currentHat", 12);
 		PlayerPrefs.SetInt("selectedLanguage", 1);
 		Do("load prisonLevel1B", "wait 0.5", "touch 973 714", "wait 0.1");
 		Transform head = Named("headJoint").transform;
-		Assert.Single(Engine.sceneObjects, g => g.transform.parent == head && g.name.StartsWith("hat2"));
+		GameObject hat = Assert.Single(Engine.sceneObjects, g => g.transform.parent == head);
+		Assert.Equal("hat_trap", hat.name);
+		Assert.True(hat.GetComponent<Renderer>().enabled);
+		Assert.Equal(head.position, hat.transform.position);
 		string screen = Do("show");
 		Assert.Contains("text \"Reprendre\"", screen);
 		Assert.Contains("text \"Options\"", screen);

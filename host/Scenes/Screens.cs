@@ -19,7 +19,8 @@ namespace Host
 			return Make.Say(Make.TextButton(name, x, y, texts[0], enabled), texts);
 		}
 
-		static readonly string[] hatNames =
+		// The costume room's hats, in order; a level's dodo wears them by the same index ("currentHat").
+		public static readonly string[] hatNames =
 		{
 			"viking", "paperBag", "oldFriend", "cactus", "target", "sunHat", "brain", "horns", "bandage", "jester",
 			"warrior", "bowler", "trap", "chief", "candle", "knight", "mask", "friend", "wizard", "crown",
