@@ -106,6 +106,19 @@ public class GameplayTests : SceneTest
 	}
 
 	[Fact]
+	public void J42_KeyPickedUpFliesToTheKeyBasket()
+	{
+		Start("dungeonLevel1A");
+		Do("hold keyboard_right", "wait 4.5", "release keyboard_right", "wait 1.5");
+		Assert.False(Named<ParticleSystem>("keySparkles").isPlaying);
+		Assert.True(Named<ParticleSystem>("keyFloorExplode").isPlaying);
+		Assert.True(Named<ParticleSystem>("keyBasketExplode").isPlaying);
+		Assert.False(Named<Renderer>("keyGeo").enabled);
+		Assert.False(Named<TrailRenderer>("keyTrail").enabled);
+		Assert.True(Named<ParticleSystemRenderer>("keySparkles").useLightProbes);
+	}
+
+	[Fact]
 	public void J21_ExitSavesAndLoadsTheNextSubLevel()
 	{
 		Start("prisonLevel1D");
