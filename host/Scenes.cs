@@ -2,6 +2,7 @@
 // method marked [Scene("name", ...)] in host/Scenes/; the host and the tests load scenes through here.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -17,15 +18,12 @@ namespace Host
 	public static class Scenes
 	{
 		// The build order, for LoadLevel(int) and loadedLevel.
-		public static readonly string[] order =
+		public static readonly string[] order = new[]
 		{
 			"splashScreen", "cleanPlayLevel", "languageScreen", "headphoneLevel", "mainMenuLevel", "loadingScreen",
 			"cutSceneA1", "cutSceneB1", "tutorialLevel", "doorRoomLevel1", "finalLevel", "statsScreen", "costumeLevel",
 			"creditLevel", "completionLevel",
-			"dungeonLevel1A", "dungeonLevel1B", "dungeonLevel1C", "dungeonLevel1D",
-			"prisonLevel1A", "prisonLevel1B", "prisonLevel1C", "prisonLevel1D",
-			"prototypeLevel",
-		};
+		}.Concat(Gameplay.levelNames).Concat(new[] { "prototypeLevel" }).ToArray();
 
 		static Dictionary<string, MethodInfo> builders;
 
@@ -39,6 +37,8 @@ namespace Host
 					SceneAttribute a = m.GetCustomAttribute<SceneAttribute>();
 					if (a != null) foreach (string n in a.names) builders[n] = m;
 				}
+			// The gameplay levels, one builder for all their names.
+			foreach (string n in Gameplay.levelNames) builders[n] = typeof(Gameplay).GetMethod("BuildLevel");
 		}
 
 		// Builds the named scene into the (empty) engine scene; an unknown name leaves it empty.

@@ -4,7 +4,7 @@ using Xunit;
 
 public class BetweenTests : SceneTest
 {
-	// J13: the saved checkpoint's room name in French, then that level loads.
+	// J13: the saved checkpoint's room name in French, then that level loads and plays.
 	[Fact]
 	public void LoadingScreenShowsRoomAndLoadsCheckpoint()
 	{
@@ -13,8 +13,9 @@ public class BetweenTests : SceneTest
 		PlayerPrefs.SetInt("selectedLanguage", 1);
 		Assert.Contains("la fleur de cristal", Do("wait 2", "show"));
 		Assert.Contains("Chargement...", Do("show"));
-		Do("wait 6");
+		Do("wait 6", "hold keyboard_right", "wait 1", "release keyboard_right");
 		Assert.Equal("dungeonLevel2A", Level);
+		Assert.True(GameObject.FindWithTag("CharCtrl_dodo").transform.position.z > 1f, "the dodo runs in the level");
 	}
 
 	// J14: taps on Continue step through the slides; after the last, the checkpoint is saved and the loading screen loads.
