@@ -16,9 +16,10 @@ public class GameplayTests : SceneTest
 		Do("wait 0.5", "down 205 77", "wait 1", "up");
 		float touchRun = Dodo.z;
 		Assert.True(touchRun > 1.8f, "touch pad right runs");
-		Do("hold keyboard_left", "wait 1", "release keyboard_left");
+		Do("hold keyboard_left", "frame 3");
+		Assert.True(Named<Animation>("dodoTurn").IsPlaying("dodo_turn"));
+		Do("wait 1", "release keyboard_left");
 		Assert.True(Dodo.z < touchRun - 1.8f, "keyboard left runs back");
-		Assert.Equal("dodo_turn", Named("dodoTurn").GetComponent<Animation>().lastPlayed);
 		float z = Dodo.z;
 		Do("hold keyboard_walk", "hold keyboard_right", "wait 1", "release keyboard_right", "release keyboard_walk");
 		Assert.InRange(Dodo.z - z, 0.4f, 0.7f);
@@ -84,7 +85,7 @@ public class GameplayTests : SceneTest
 		Do("hold keyboard_left", "wait 2.8", "release keyboard_left", "press keyboard_jump", "wait 0.3");
 		Assert.Equal(1, Health.playerHealth);
 		Assert.Equal("health1", Find<GUITexture>("GUI_HUD_health").texture.name);
-		Assert.Equal("painVignette_turnOn", Find<Animation>("vignettePain").lastPlayed);
+		Assert.True(Find<Animation>("vignettePain").IsPlaying("painVignette_turnOn"));
 		Do("wait 1", "hold keyboard_right", "wait 6", "release keyboard_right");
 		Assert.Equal(0, Health.playerHealth);
 		Assert.Equal("health0", Find<GUITexture>("GUI_HUD_health").texture.name);
