@@ -16,9 +16,10 @@ public class GameplayTests : SceneTest
 		Do("wait 0.5", "down 205 77", "wait 1", "up");
 		float touchRun = Dodo.z;
 		Assert.True(touchRun > 1.8f, "touch pad right runs");
-		Do("hold keyboard_left", "wait 1", "release keyboard_left");
+		Do("hold keyboard_left", "frame 3");
+		Assert.True(Named<Animation>("dodoTurn").IsPlaying("dodo_turn"));
+		Do("wait 1", "release keyboard_left");
 		Assert.True(Dodo.z < touchRun - 1.8f, "keyboard left runs back");
-		Assert.Equal("dodo_turn", Named("dodoTurn").GetComponent<Animation>().lastPlayed);
 		float z = Dodo.z;
 		Do("hold keyboard_walk", "hold keyboard_right", "wait 1", "release keyboard_right", "release keyboard_walk");
 		Assert.InRange(Dodo.z - z, 0.4f, 0.7f);
@@ -84,7 +85,7 @@ public class GameplayTests : SceneTest
 		Do("hold keyboard_left", "wait 2.8", "release keyboard_left", "press keyboard_jump", "wait 0.3");
 		Assert.Equal(1, Health.playerHealth);
 		Assert.Equal("health1", Find<GUITexture>("GUI_HUD_health").texture.name);
-		Assert.Equal("painVignette_turnOn", Find<Animation>("vignettePain").lastPlayed);
+		Assert.True(Find<Animation>("vignettePain").IsPlaying("painVignette_turnOn"));
 		Do("wait 1", "hold keyboard_right", "wait 6", "release keyboard_right");
 		Assert.Equal(0, Health.playerHealth);
 		Assert.Equal("health0", Find<GUITexture>("GUI_HUD_health").texture.name);
@@ -103,6 +104,19 @@ public class GameplayTests : SceneTest
 		Assert.True(Dodo.y < -2f, "fell into the pit");
 		Do("release keyboard_left", "wait 4");
 		Assert.Equal(new Vector3(0f, 1f, 0f), Dodo);
+	}
+
+	[Fact]
+	public void J42_KeyPickedUpFliesToTheKeyBasket()
+	{
+		Start("dungeonLevel1A");
+		Do("hold keyboard_right", "wait 4.5", "release keyboard_right", "wait 1.5");
+		Assert.False(Named<ParticleSystem>("keySparkles").isPlaying);
+		Assert.True(Named<ParticleSystem>("keyFloorExplode").isPlaying);
+		Assert.True(Named<ParticleSystem>("keyBasketExplode").isPlaying);
+		Assert.False(Named<Renderer>("keyGeo").enabled);
+		Assert.False(Named<TrailRenderer>("keyTrail").enabled);
+		Assert.True(Named<ParticleSystemRenderer>("keySparkles").useLightProbes);
 	}
 
 	[Fact]
@@ -148,16 +162,18 @@ public class GameplayMenuTests : SceneTest
 	public void J22_PauseMenuByControllerAndKeyboard()
 	{
 		Start("dungeonLevel1A");
-		Do("wait 0.5", "press keyboard_pause");
+		Do("wait 0.5", "press keyboard_pause", "press keyboard_pause");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.Contains("text \"Resume\"", Do("show"));
-		Do("touch 205 384", "wait 0.1");
+		Do("touch 205 384", "wait 1");
 		Assert.Equal(1f, Time.timeScale);
-		Do("joystick on", "wait 1.1", "key JoystickButton10", "wait 0.1");
+		Do("joystick on", "wait 1.1", "press keyboard_pause");
 		Assert.Equal(0f, Time.timeScale);
 		Do("key JoystickButton0", "wait 0.1");
 		Assert.Equal(1f, Time.timeScale);
-		Do("key JoystickButton10", "wait 0.1", "axis droid_dpad_H 1", "axis droid_dpad_H 0", "axis droid_dpad_H 1", "axis droid_dpad_H 0", "key JoystickButton0", "wait 2");
+		Do("key JoystickButton10", "wait 0.1");
+		Assert.Equal(0f, Time.timeScale);
+		Do("axis droid_dpad_H 1", "axis droid_dpad_H 0", "axis droid_dpad_H 1", "axis droid_dpad_H 0", "key JoystickButton0", "wait 2");
 		Assert.Equal("mainMenuLevel", Level);
 	}
 
@@ -186,11 +202,14 @@ public class GameplayMenuTests : SceneTest
 	public void J24_HatWornAndTextsInTheChosenLanguage()
 	{
 		Start("dungeonLevel1A");
-		PlayerPrefs.SetInt("currentHat", 2);
+		PlayerPrefs.SetInt("currentHat", 12);
 		PlayerPrefs.SetInt("selectedLanguage", 1);
 		Do("load prisonLevel1B", "wait 0.5", "touch 973 714", "wait 0.1");
 		Transform head = Named("headJoint").transform;
-		Assert.Single(Engine.sceneObjects, g => g.transform.parent == head && g.name.StartsWith("hat2"));
+		GameObject hat = Assert.Single(Engine.sceneObjects, g => g.transform.parent == head);
+		Assert.Equal("hat_trap", hat.name);
+		Assert.True(hat.GetComponent<Renderer>().enabled);
+		Assert.Equal(head.position, hat.transform.position);
 		string screen = Do("show");
 		Assert.Contains("text \"Reprendre\"", screen);
 		Assert.Contains("text \"Options\"", screen);
