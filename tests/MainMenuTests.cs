@@ -136,8 +136,7 @@ public class MainMenuTests : SceneTest
 	public void J12_3dMenuSettingsResetNoBackAndPlay()
 	{
 		Start("mainMenuTouchLevel");
-		PlayerPrefs.SetInt("startMenuConfig", 0);
-		Do("frame", mmSettings, "wait 2.5", mmReset, "wait 0.5", mmNo, "wait 1.5", mmBack, "wait 2.5", mmPlay, "wait 1.2");
+		Do("wait 1", mmSettings, "wait 2.5", mmReset, "wait 0.5", mmNo, "wait 1.5", mmBack, "wait 2.5", mmPlay, "wait 1.2");
 		Assert.Equal("loadingScreen", Level);
 		Assert.Equal("cutSceneA1", PlayerPrefs.GetString("savedCheckPoint"));
 	}
@@ -146,8 +145,7 @@ public class MainMenuTests : SceneTest
 	public void J12_3dMenuResetYesDeletesAllPrefs()
 	{
 		Start("mainMenuTouchLevel");
-		PlayerPrefs.SetInt("startMenuConfig", 0);
-		Do("frame", mmSettings, "wait 2.5", mmReset, "wait 0.5", mmYes, "wait 1.2");
+		Do("wait 1", mmSettings, "wait 2.5", mmReset, "wait 0.5", mmYes, "wait 1.2");
 		Assert.Equal("languageScreen", Level);
 		Assert.False(PlayerPrefs.HasKey("savedCheckPoint"));
 		Assert.Equal(1, PlayerPrefs.GetInt("achievementReset"));

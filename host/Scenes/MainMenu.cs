@@ -245,7 +245,7 @@ namespace Host
 			brain.tutorialReminder = Make.Particles("tutorialReminder");
 			GameObject fade = Make.Obj("fadeToBlack", new Vector3(0f, 10f, 0f));
 			brain.fadeToBlackTrans = fade.transform;
-			brain.fadeToBlackAnim = Make.Anim(fade, "fadeToBlack_toWhite", 1f, "fadeToBlack_toBlack", 1f);
+			brain.fadeToBlackAnim = Make.Anim(fade, "fadeToBlack_toWhite", 0.5f, "fadeToBlack_toBlack", 1f);
 
 			CONTROL_music musicControl = Make.Script<CONTROL_music>("MUSIC");
 			Make.Audio(musicControl.gameObject);

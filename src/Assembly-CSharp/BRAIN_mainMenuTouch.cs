@@ -754,6 +754,7 @@ public class BRAIN_mainMenuTouch : MonoBehaviour {
             PlayerPrefs.SetInt("startMenuConfig", 0);
             setMenuConfig(0);
             menuDefaultConfig();
+            fadeToWhite();
         }
         else
         {
