@@ -131,7 +131,9 @@ namespace UnityEngine
 		static Touch[] currentTouches = new Touch[0];
 
 		public static void SetButton(string name, bool down) { if (down) buttons.Add(name); else buttons.Remove(name); }
-		public static void SetKey(KeyCode key, bool down) { if (down) keys.Add(key); else keys.Remove(key); }
+		public static void SetKey(KeyCode key, bool down) { if (down) keys.Add(First(key)); else keys.Remove(First(key)); }
+		// The first controller's button N is both JoystickButtonN and Joystick1ButtonN.
+		static KeyCode First(KeyCode key) { return key >= KeyCode.Joystick1Button0 && key < KeyCode.Joystick1Button0 + 20 ? key - 20 : key; }
 		public static void SetAxis(string name, float value) { axes[name] = value; }
 		public static void SetJoystickNames(params string[] names) { joystickNames = names; }
 		public static void SetTouches(params Touch[] touches) { currentTouches = touches; }
@@ -151,9 +153,9 @@ namespace UnityEngine
 		public static bool GetButton(string name) { return buttons.Contains(name); }
 		public static bool GetButtonDown(string name) { return buttons.Contains(name) && !buttonsBefore.Contains(name); }
 		public static bool GetButtonUp(string name) { return !buttons.Contains(name) && buttonsBefore.Contains(name); }
-		public static bool GetKey(KeyCode key) { return keys.Contains(key); }
-		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key) && !keysBefore.Contains(key); }
-		public static bool GetKeyUp(KeyCode key) { return !keys.Contains(key) && keysBefore.Contains(key); }
+		public static bool GetKey(KeyCode key) { return keys.Contains(First(key)); }
+		public static bool GetKeyDown(KeyCode key) { return GetKey(key) && !keysBefore.Contains(First(key)); }
+		public static bool GetKeyUp(KeyCode key) { return !GetKey(key) && keysBefore.Contains(First(key)); }
 		public static float GetAxis(string name) { float v; return axes.TryGetValue(name, out v) ? v : 0f; }
 		public static float GetAxisRaw(string name) { return GetAxis(name); }
 		public static string[] GetJoystickNames() { return (string[])joystickNames.Clone(); }
