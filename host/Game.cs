@@ -139,25 +139,33 @@ namespace Host
 			return sb.ToString();
 		}
 
-		// The screen as text: level, enabled GUI texts and textures with their rects, the dodo where there is one.
+		// The screen as text: level, enabled GUI texts and textures on the screen with their rects, enabled renderers
+		// on the screen through the main camera with their screen points, the dodo where there is one.
 		public static string Show()
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine("level: " + Application.loadedLevelName + (Time.timeScale == 0f ? " (paused)" : ""));
+			Camera cam = Camera.main;
 			foreach (GameObject go in Engine.sceneObjects)
 			{
 				GUIText text = go.GetComponent<GUIText>();
-				if (text != null && text.enabled && !string.IsNullOrEmpty(text.text) && text.color.a > 0.01f)
+				if (text != null && text.enabled && !string.IsNullOrEmpty(text.text) && text.color.a > 0.01f && OnScreen(text.GetScreenRect()))
 					sb.AppendLine("  text \"" + text.text.Replace("\n", "\\n") + "\" [" + text.GetScreenRect() + "]");
 				GUITexture tex = go.GetComponent<GUITexture>();
-				if (tex != null && tex.enabled && go.name != "fadeToBlack")
+				if (tex != null && tex.enabled && go.name != "fadeToBlack" && OnScreen(tex.GetScreenRect()))
 					sb.AppendLine("  texture " + go.name + (tex.texture != null && tex.texture.name != go.name ? " (" + tex.texture.name + ")" : "") + " [" + tex.GetScreenRect() + "]");
+				Renderer r = go.GetComponent<Renderer>();
+				Vector3 p = r != null && r.enabled && cam != null ? cam.WorldToScreenPoint(go.transform.position) : new Vector3(-1f, 0f, 0f);
+				if (p.z > 0f && OnScreen(new Rect(p.x, p.y, 0f, 0f)))
+					sb.AppendLine(string.Format(CultureInfo.InvariantCulture, "  object {0} at {1:0} {2:0}", go.name, p.x, p.y));
 			}
 			GameObject dodo = GameObject.FindWithTag("CharCtrl_dodo");
 			if (dodo != null) sb.AppendLine("  dodo at " + dodo.transform.position + ShowDodo());
 			foreach (string url in Application.openedURLs) sb.AppendLine("  opened URL: " + url);
 			return sb.ToString().TrimEnd();
 		}
+
+		static bool OnScreen(Rect r) { return r.x < Screen.width && r.x + r.width >= 0f && r.y < Screen.height && r.y + r.height >= 0f; }
 
 		// Health and eggs, where the level has them.
 		static string ShowDodo()
