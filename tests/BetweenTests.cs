@@ -101,6 +101,7 @@ public class BetweenTests : SceneTest
 		Assert.Contains("texture doorLock", Do("hold keyboard_right", "wait 2.3", "release keyboard_right", "wait 0.5", "show"));
 		Do("touch 512 154", "wait 2");
 		Assert.Equal("loadingScreen", Level);
+		Assert.True(PlayerPrefs.HasKey("dungeonLevel1AisLocked"));
 		Assert.Equal(0, PlayerPrefs.GetInt("dungeonLevel1AisLocked"));
 		Assert.Equal(0, PlayerPrefs.GetInt("doorKey"));
 		Assert.Equal("dungeonLevel1A", PlayerPrefs.GetString("savedCheckPoint"));
@@ -114,7 +115,9 @@ public class BetweenTests : SceneTest
 		Start("doorRoomLevel1");
 		PlayerPrefs.SetInt("doorKey", 1);
 		PlayerPrefs.SetInt("doorRoomStartPosIndex", 1);
-		Do("joystick on", "wait 1.5", "axis droid_dpad_H -1", "wait 0.4", "axis droid_dpad_H 0", "wait 0.5", "key JoystickButton3", "wait 2");
+		Do("joystick on");
+		PlayerPrefs.SetInt("doorRoomStartPosIndex", 0); // read at the start; the unlock saves this door's
+		Do("wait 1.5", "axis droid_dpad_H -1", "wait 0.4", "axis droid_dpad_H 0", "wait 0.5", "key JoystickButton3", "wait 2");
 		Assert.Equal("loadingScreen", Level);
 		Assert.Equal("prisonLevel1A", PlayerPrefs.GetString("savedCheckPoint"));
 		Assert.Equal(1, PlayerPrefs.GetInt("doorRoomStartPosIndex"));

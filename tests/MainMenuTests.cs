@@ -12,6 +12,7 @@ public class MainMenuTests : SceneTest
 	const string language = "touch 256 553", music = "touch 256 461", reset = "touch 256 369", credits = "touch 256 276", back = "touch 256 184";
 	const string yes = "touch 410 307", no = "touch 614 307", buyFull = "touch 819 92";
 
+	static int? Saved(string key) { return PlayerPrefs.HasKey(key) ? PlayerPrefs.GetInt(key) : null; }
 
 	[Fact]
 	public void J5_TextsInTheChosenLanguageFirstRunPrefsAndBackground()
@@ -31,14 +32,15 @@ public class MainMenuTests : SceneTest
 	[Fact]
 	public void J6_PlayTutorialCostumesAndCreditsLoadTheirScenes()
 	{
-		foreach (string[] c in new[] { new[] { play, "loadingScreen" }, new[] { tutorial, "tutorialLevel" }, new[] { costumes, "costumeLevel" } })
+		foreach (string[] c in new[] { new[] { play, "loadingScreen" }, new[] { costumes, "costumeLevel" }, new[] { tutorial, "tutorialLevel" } })
 		{
+			PlayerPrefs.DeleteAll();
 			Start("mainMenuLevel");
 			Do("frame", c[0], "wait 1.6");
 			Assert.Equal(c[1], Level);
-			Assert.Equal(0, PlayerPrefs.GetInt("startMenuConfig"));
+			Assert.Equal(0, Saved("startMenuConfig"));
 		}
-		Assert.Equal(0, PlayerPrefs.GetInt("tutorialComplete"));
+		Assert.Equal(0, Saved("tutorialComplete"));
 		Start("mainMenuLevel");
 		Do("frame", options, "wait 3.2", credits, "wait 1.6");
 		Assert.Equal("creditLevel", Level);
@@ -85,7 +87,7 @@ public class MainMenuTests : SceneTest
 		Start("mainMenuLevel");
 		Do("joystick on", "axis droid_dpad_V 1", "axis droid_dpad_V 0", "key JoystickButton0", "wait 1.6");
 		Assert.Equal("tutorialLevel", Level);
-		Assert.Equal(0, PlayerPrefs.GetInt("tutorialComplete"));
+		Assert.Equal(0, Saved("tutorialComplete"));
 	}
 
 	[Fact]
