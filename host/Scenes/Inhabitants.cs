@@ -49,7 +49,7 @@ namespace Host
 		static void Sensor(GameObject mover)
 		{
 			GameObject s = O(mover.name + "Sensor", mover.transform.position.y - 0.5f, mover.transform.position.z, mover.transform);
-			s.AddComponent<Rigidbody>().isKinematic = true;
+			s.AddComponent<Rigidbody>();
 			Make.Box(s, new Vector3(0.4f, 0.6f, 0.6f), true);
 		}
 
@@ -76,14 +76,14 @@ namespace Host
 		{
 			string n = small ? "smallEnemy" : "wanderer";
 			GameObject raw = O(n, 0f, z + 6f);
-			raw.AddComponent<Rigidbody>().isKinematic = true;
+			raw.AddComponent<Rigidbody>();
 			Make.Box(raw, new Vector3(0.4f, 0.6f, 0.6f), true).center = new Vector3(0f, -0.5f, 0f);
 			LOCOMOTION_wonderer loco = raw.AddComponent<LOCOMOTION_wonderer>();
 			Make.Audio(raw);
 			loco.geoParent = Make.Anim(O(n + "Turn", 0f, z + 6f, raw.transform), "wonderer_turn", 0.3f, "wonderer_turnBack", 0.3f);
 
 			GameObject geo = O(n + "Geo", 0f, z + 6f);
-			geo.AddComponent<Rigidbody>().isKinematic = true;
+			geo.AddComponent<Rigidbody>();
 			Make.Box(geo, new Vector3(0.4f, 1f, 0.6f), true).center = new Vector3(0f, 0.3f, 0f);
 			moveSmooth_wonderer smooth = geo.AddComponent<moveSmooth_wonderer>();
 			smooth.target = raw.transform;
@@ -203,7 +203,7 @@ namespace Host
 			GameObject hand = O("ghostHand", 0.1f, z + 6f);
 			GameObject ball = O("fireBall", 0.1f, z + 6f, hand.transform);
 			hand.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
-			ball.AddComponent<Rigidbody>().isKinematic = true;
+			ball.AddComponent<Rigidbody>();
 			CONTROL_ghostA_FireBall fire = ball.AddComponent<CONTROL_ghostA_FireBall>();
 			fire.fireBallCollider = Make.Box(ball, new Vector3(0.4f, 0.6f, 0.4f), true);
 			fire.fireBallCollider.enabled = false;
@@ -273,7 +273,7 @@ namespace Host
 			Make.Box(go, new Vector3(4f, 3f, 1.5f), true).center = new Vector3(0f, 2.1f, 0f);
 			BRAIN_fallingBooby b = go.AddComponent<BRAIN_fallingBooby>();
 			GameObject booby = O("booby", 8f, z + 4f);
-			booby.AddComponent<Rigidbody>().isKinematic = true;
+			booby.AddComponent<Rigidbody>();
 			Make.Box(booby, new Vector3(0.8f, 0.8f, 0.8f), true);
 			booby.AddComponent<selfDestruct_fallingBooby>().fallingBoobyBrain = b;
 			b.fallingTrans = b.pivotTrans = booby.transform;

@@ -15,8 +15,7 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-		public Shader shader;
-		public Material(Shader shader) { this.shader = shader; }
+		public Material(Shader shader) { }
 		public void SetFloat(string propertyName, float value) { floats[propertyName] = value; }
 		public float GetFloat(string propertyName) { float v; return floats.TryGetValue(propertyName, out v) ? v : 0f; }
 	}
@@ -159,7 +158,7 @@ namespace UnityEngine
 		public Color color = new Color(1f, 1f, 1f, 1f);
 		public Font font;
 		public Vector2 pixelOffset;
-		public int fontSize = 16;
+		const int fontSize = 16;
 
 		// Without a pixel inset size, the rect is the text's own size, centred on its position.
 		public override Rect GetScreenRect()

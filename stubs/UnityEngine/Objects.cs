@@ -5,7 +5,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public enum HideFlags { None = 0, HideAndDontSave = 13 }
+	public enum HideFlags { HideAndDontSave = 13 }
 
 	public class Object
 	{

@@ -5,12 +5,11 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
-	public enum RigidbodyInterpolation { None = 0, Interpolate = 1, Extrapolate = 2 }
+	public enum CollisionFlags { None = 0, Below = 4 }
+	public enum RigidbodyInterpolation { None = 0 }
 
 	public class Rigidbody : Component
 	{
-		public bool isKinematic;
 		public RigidbodyInterpolation interpolation;
 	}
 
@@ -136,7 +135,7 @@ namespace UnityEngine
 				if (Slab(ray, min, max, out t) && t < best)
 				{
 					best = t;
-					hitInfo.collider = c; hitInfo.distance = t; hitInfo.point = ray.origin + ray.direction * t;
+					hitInfo.collider = c; hitInfo.point = ray.origin + ray.direction * t;
 				}
 			}
 			return hitInfo.collider != null;

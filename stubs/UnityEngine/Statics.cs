@@ -114,7 +114,6 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None = 0,
 		JoystickButton0 = 330, JoystickButton1, JoystickButton2, JoystickButton3, JoystickButton4, JoystickButton5,
 		JoystickButton6, JoystickButton7, JoystickButton8, JoystickButton9, JoystickButton10, JoystickButton11,
 		JoystickButton12, JoystickButton13, JoystickButton14, JoystickButton15,
