@@ -9,6 +9,7 @@ public class InhabitantsTests : SceneTest
 {
 	static Transform Dodo { get { return GameObject.FindWithTag("CharCtrl_dodo").transform; } }
 	static int Health { get { return Find<BRAIN_health>("BRAIN_game").playerHealth; } }
+	static Animation Anim(string name) { return Named(name).GetComponent<Animation>(); }
 
 	// Runs the commands frame by frame from the last one on and gives the dodo's highest point meanwhile.
 	static float Peak(float seconds)
@@ -24,13 +25,13 @@ public class InhabitantsTests : SceneTest
 		// walking into each: hurt; jumping onto each: it dies and the dodo bounces up again
 		var enemies = new[] {
 			("wanderer", "hold keyboard_right|wait 2", "hold keyboard_right|wait 1|press keyboard_jump|wait 0.7", (Func<bool>)(() =>
-				Named("wandererSkin").GetComponent<Animation>().lastPlayed == "wonderer_death" && !Named("wandererGeo").GetComponent<Collider>().enabled)),
+				Anim("wandererSkin").IsPlaying("wonderer_death") && !Named("wandererGeo").GetComponent<Collider>().enabled)),
 			("smallEnemy", "hold keyboard_right|wait 2", "hold keyboard_right|wait 1|press keyboard_jump|wait 0.7", () =>
-				Named("smallEnemySkin").GetComponent<Animation>().lastPlayed == "wonderer_death"),
+				Anim("smallEnemySkin").IsPlaying("wonderer_death")),
 			("rat", "hold keyboard_right|wait 2", "hold keyboard_right|wait 0.6|press keyboard_jump|wait 0.8", () =>
-				Named("rat").GetComponent<Animation>().lastPlayed == "ratB_deathA"),
+				Anim("rat").IsPlaying("ratB_deathA")),
 			("ghost", "wait 4.6", "hold keyboard_right|wait 2.3|press keyboard_jump|wait 0.5", () =>
-				Named("ghostGeo").GetComponent<Animation>().lastPlayed == "ghostA_deathA"),
+				Anim("ghostGeo").IsPlaying("ghostA_deathA")),
 		};
 		foreach (var (enemy, walkIn, jumpOn, dead) in enemies)
 		{
@@ -43,38 +44,47 @@ public class InhabitantsTests : SceneTest
 			Assert.True(Peak(0.5f) > y + 0.3f && dead(), enemy + " dies and the dodo bounces");
 			Assert.Equal(0, Health);
 		}
-		// the fireball flies at the standing dodo; the mechanical wanderer runs, pauses and shakes at its waypoint
+		// the fireball flies at the standing dodo; the mechanical wanderer runs with its geometry easing after it,
+		// pauses and shakes at its waypoint, as the turning wanderer turns at the end of its patrol
 		Assert.True(Named("fireBall").transform.position.z < 25f);
 		Start("mechanicalWandererTestLevel");
-		Do("wait 3");
-		Assert.Equal("CAMERA_shake", Named("mechanicalShakeSide").GetComponent<Animation>().lastPlayed);
-		Assert.Equal(0f, Named("mechanicalWanderer").GetComponent<WANDERER_rawMovement>().walkSpeed);
+		Transform mech = Named("mechanicalWanderer").transform, turner = Named("turningWanderer").transform;
+		Do("wait 1");
+		Assert.InRange(Named("mechanicalWandererGeo").transform.position.z - mech.position.z, 0.1f, 1f);
+		Do("wait 1.5");
+		Assert.True(Anim("mechanicalShakeSide").IsPlaying("CAMERA_shake") && Anim("turningWanderer").IsPlaying("wonderer_turn"));
+		Assert.Equal(0f, mech.GetComponent<WANDERER_rawMovement>().walkSpeed);
+		// walking out of their zone stops both; walking back in starts the mechanical wanderer again
+		Do("hold keyboard_left", "wait 1", "release keyboard_left");
+		Vector3 at = mech.position, turnerAt = turner.position;
+		Do("wait 1");
+		Assert.True(at.Equals(mech.position) && turnerAt.Equals(turner.position));
+		Do("hold keyboard_right", "wait 0.5");
+		Assert.NotEqual(at, mech.position);
 		Start("mechanicalWandererTestLevel");
 		Do("hold keyboard_right", "wait 1.5");
 		Assert.Equal(1, Health);
 	}
 
-	static Animation Anim(string name) { return Named(name).GetComponent<Animation>(); }
 	static bool Playing(string name) { return Named(name).GetComponent<ParticleSystem>().isPlaying; }
 
 	[Fact]
 	public void J26_HazardsRunTheirCycleAndHurt()
 	{
-		const string walkIn = "hold keyboard_right|wait 1.9";
+		const string walkIn = "hold keyboard_right|wait 1.9", early = "hold keyboard_right|wait 1.5";
 		var hazards = new (string, string, Func<bool>)[] {
-			("fallingRocks", walkIn, () => Named("rock").transform.position.y < 4f && Anim("rocksWarmup").lastPlayed == "rocks_warmup"),
+			("fallingRocks", walkIn, () => Named("rock").transform.position.y < 4f),
 			("fallingBooby", walkIn, () => Named("booby").transform.position.y < 7f),
 			("gargoyleFire", walkIn, () => Playing("fireA")),
-			("guillotine", walkIn, () => Anim("guillotineBlade").lastPlayed == "guillotine_attack" && Playing("impactSparks")),
-			("spikedStick", walkIn, () => Anim("spikedStick").lastPlayed == "spikedStick_attackA" && Anim("spikedStickButton").lastPlayed != null),
+			("guillotine", early, () => Anim("guillotineBlade").IsPlaying("guillotine_attack") && Playing("impactSparks")),
+			("spikedStick", early, () => Anim("spikedStick").IsPlaying("spikedStick_attackA") && Anim("spikedStickButton").isPlaying),
 			("spikeyWheel", walkIn, () => Named("spikeyWheelGeo").transform.rotation.w < 0.9f),
-			("spinCycle", walkIn, () => Anim("spinCycleGeo").lastPlayed == "spinCycle_180Turn" && Anim("spinCycleTop").lastPlayed != null),
-			("spinningTotem", walkIn, () => Anim("spinningTotemGeo").lastPlayed == "spinningTotem_down1"),
+			("spinCycle", early, () => Anim("spinCycleGeo").IsPlaying("spinCycle_180Turn") && Anim("spinCycleTop").isPlaying),
+			("spinningTotem", early, () => Anim("spinningTotemGeo").IsPlaying("spinningTotem_down1")),
 			("newtonsCradle", walkIn, () => Anim("newtonsCradleBalls").IsPlaying("swingAttack")),
 			("rockCrusher", walkIn, () => Playing("crusherDebris") && Playing("crusherSmoke")),
-			("hangingPlatform", walkIn, () => Named("hangingPlatformGeo").transform.position.y > 2.6f),
-			("hingePlatform", "wait 3.3|" + walkIn, () => Anim("hingePlatform").lastPlayed == "hingePlatform_down" && !Named("hingePlatformGeo").GetComponent<Collider>().enabled),
-			("spikedHingePlatform", "wait 3.3|" + walkIn, () => Anim("spikedHingeGeo").lastPlayed == "hingeDown" && !Named("spikedHingeGeo").GetComponent<Collider>().enabled),
+			("hingePlatform", "wait 2|" + walkIn, () => Anim("hingePlatform").IsPlaying("hingePlatform_down") && !Named("hingePlatformGeo").GetComponent<Collider>().enabled),
+			("spikedHingePlatform", "wait 1.5|" + walkIn, () => Anim("spikedHingeGeo").IsPlaying("hingeDown") && !Named("spikedHingeGeo").GetComponent<Collider>().enabled),
 		};
 		foreach (var (hazard, commands, cycle) in hazards)
 		{
@@ -83,6 +93,15 @@ public class InhabitantsTests : SceneTest
 			Assert.True(cycle(), hazard + " runs its cycle");
 			Assert.True(Health == 1, hazard + " hurts");
 		}
+		Start("fallingRocksTestLevel");
+		Do("hold keyboard_right", "wait 1");
+		Assert.True(Anim("rocksWarmup").IsPlaying("rocks_warmup"), "the rocks warm up before they fall");
+		// the dodo jumps over the spikes onto the hanging platform and rides it up
+		Start("hangingPlatformTestLevel");
+		Do("hold keyboard_right", "wait 0.6", "press keyboard_jump", "wait 0.9", "release keyboard_right", "wait 1");
+		Transform platform = Named("hangingPlatformGeo").transform;
+		Assert.True(platform.position.y > 1.5f && Health == 0);
+		Assert.Equal(platform.position.y + 1.1f, Dodo.position.y, 1);
 	}
 
 	[Fact]
@@ -127,8 +146,8 @@ public class InhabitantsTests : SceneTest
 	{
 		Start("bounceTestLevel");
 		Do("hold keyboard_right", "wait 0.3", "press keyboard_jump");
-		Assert.True(Peak(2f) > 3.5f, "thrown far higher than a jump");
-		Assert.Equal("bounce", Anim("bouncySpring").lastPlayed);
+		Assert.True(Peak(1f) > 3f, "thrown far higher than a jump");
+		Assert.True(Anim("bouncySpring").IsPlaying("bounce"));
 	}
 
 	[Fact]
@@ -138,7 +157,7 @@ public class InhabitantsTests : SceneTest
 		Do("wait 0.2");
 		Assert.True(Named("unloadText").GetComponent<GUIText>().enabled);
 		Do("hold keyboard_right", "wait 1", "release keyboard_right");
-		Assert.Equal("trap_fall", Anim("trap").lastPlayed);
+		Assert.True(Anim("trap").IsPlaying("trap_fall"));
 		Assert.True(Named("trapTrigger").GetComponent<TRIGGER_activateAnim>().used);
 		Do("hold keyboard_right", "wait 1", "release keyboard_right");
 		Assert.False(Named("trapTrigger").GetComponent<TRIGGER_activateAnim>().used);

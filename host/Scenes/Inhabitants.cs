@@ -46,11 +46,12 @@ namespace Host
 		}
 
 		// A mover's kinematic body below the ground, for its waypoints.
-		static void Sensor(GameObject mover)
+		static GameObject Sensor(GameObject mover)
 		{
 			GameObject s = O(mover.name + "Sensor", mover.transform.position.y - 0.5f, mover.transform.position.z, mover.transform);
 			s.AddComponent<Rigidbody>().isKinematic = true;
 			Make.Box(s, new Vector3(0.4f, 0.6f, 0.6f), true);
+			return s;
 		}
 
 		// The unhealthy collider a hazard hurts through.
@@ -126,10 +127,16 @@ namespace Host
 			Waypoint(n + "WaypointB", z + 10f).AddComponent<TRIGGER_waypointWonderer>().enemyParent = loco;
 		}
 
-		// The mechanical wanderer runs from the start, pauses and shakes at each waypoint, hurts on touch.
+		// The mechanical wanderer runs from the start, pauses and shakes at each waypoint, hurts on touch; its
+		// geometry eases after it. Walking out of its zone stops it, walking in starts it again. Beside it a
+		// wanderer that the zone's scene-wired triggers start and stop turns at the ends of its patrol box.
 		static void MechanicalWanderer(float z)
 		{
 			GameObject mech = O("mechanicalWanderer", 0f, z + 6f);
+			GameObject geo = O("mechanicalWandererGeo", 0f, z + 6f);
+			geo.AddComponent<Renderer>();
+			WANDERER_genericEnv_smoothMove smooth = geo.AddComponent<WANDERER_genericEnv_smoothMove>();
+			smooth.target = mech.transform;
 			WANDERER_rawMovement move = mech.AddComponent<WANDERER_rawMovement>();
 			move.walkSpeed = -1.5f;
 			move.withPause = true;
@@ -140,11 +147,30 @@ namespace Host
 			move.useSound = true;
 			move.audioNode = Make.Audio(mech);
 			move.impactSounds = Make.Clips("mechanicalImpact", 2);
+			move.useSmooth = true;
+			move.smoothMoveFuncs = smooth;
 			Sensor(mech);
-			Hurt(0.55f, z + 6f, mech.transform);
-			TRIGGER_activateMechanicalWanderer activate = Make.Script<TRIGGER_activateMechanicalWanderer>("mechanicalActivate");
+			Hurt(0.55f, z + 6f, geo.transform);
+			GameObject zone = Zone("mechanicalActivate", z + 6f, 14f);
+			TRIGGER_activateMechanicalWanderer activate = zone.AddComponent<TRIGGER_activateMechanicalWanderer>();
 			activate.wondererRawMovement = move;
 			activate.startActive = true;
+
+			// TRIGGER_simpleEnter / Exit answer only colliders tagged as the dodo, so the turning wanderer's sensor
+			// (below the ground, where only its patrol box meets it) carries that tag.
+			GameObject turner = O("turningWanderer", 0f, z + 6f);
+			turner.AddComponent<WANDERER_rawMovement_animTurn>().geoParent = Make.Anim(turner, "wonderer_turn", 0.5f, "wonderer_turnBack", 0.5f);
+			turner.AddComponent<Renderer>();
+			Sensor(turner).tag = "CharCtrl_dodo";
+			TRIGGER_simpleExit patrol = Waypoint("turningPatrol", z + 6f).AddComponent<TRIGGER_simpleExit>();
+			patrol.transform.localScale = new Vector3(1f, 1f, 10f);
+			TRIGGER_simpleEnter on = zone.AddComponent<TRIGGER_simpleEnter>();
+			TRIGGER_simpleExit off = zone.AddComponent<TRIGGER_simpleExit>();
+			patrol.effectedObj = on.effectedObj = off.effectedObj = turner;
+			patrol.executeCommand = "modifyDirection";
+			on.executeCommand = "activateWonderer";
+			off.executeCommand = "deactivateWonderer";
+			patrol.sendType = on.sendType = off.sendType = true;
 			foreach (float wz in new[] { z + 2f, z + 11f })
 			{
 				TRIGGER_mechanicalWaypoint w = Waypoint("mechanicalWaypoint", wz).AddComponent<TRIGGER_mechanicalWaypoint>();
@@ -322,14 +348,14 @@ namespace Host
 		static ANIM_floorButton FloorButton(string name, float z)
 		{
 			GameObject button = O(name, 0f, z);
-			Make.Anim(button, "P2A_platformLever_activate", 0.5f);
+			Make.Anim(button, "P2A_platformLever_activate", 1f);
 			return button.AddComponent<ANIM_floorButton>();
 		}
 
 		static void SpikedStick(float z)
 		{
 			GameObject go = Zone("spikedStick", z + 3f, 2f);
-			Make.Anim(go, "spikedStick_attackA", 0.5f, "spikedStick_resetA", 0.5f, "spikedStick_attackB", 0.5f, "spikedStick_resetB", 0.5f);
+			Make.Anim(go, "spikedStick_attackA", 1f, "spikedStick_resetA", 0.5f, "spikedStick_attackB", 0.5f, "spikedStick_resetB", 0.5f);
 			ANIM_spikedStickA s = go.AddComponent<ANIM_spikedStickA>();
 			s.attackA = "spikedStick_attackA"; s.resetA = "spikedStick_resetA";
 			s.attackB = "spikedStick_attackB"; s.resetB = "spikedStick_resetB";
@@ -388,19 +414,26 @@ namespace Host
 			Hurt(1f, z + 4f, crusher.transform);
 		}
 
-		// Rises while the dodo is near; spikes lie under it.
+		// A platform that a jump reaches (top at y 0.6, z + 3..5), over spikes that begin half a unit before it.
+		static GameObject Platform(string name, float z, Transform parent)
+		{
+			Hurt(0f, z + 3.75f, parent).transform.localScale = new Vector3(1f, 1f, 2.5f);
+			GameObject platform = O(name, 0.5f, z + 4f, parent);
+			Make.Box(platform, new Vector3(2f, 0.2f, 2f));
+			return platform;
+		}
+
+		// Rises, carrying the dodo, once the dodo is on it.
 		static void HangingPlatform(float z)
 		{
-			GameObject go = Zone("hangingPlatform", z + 3f, 2f);
+			GameObject go = Zone("hangingPlatform", z + 4f, 2f);
 			CONTROL_hangingPlatform h = go.AddComponent<CONTROL_hangingPlatform>();
-			GameObject platform = O("hangingPlatformGeo", 2.5f, z + 4f);
-			Make.Box(platform, new Vector3(2f, 0.2f, 2f));
+			GameObject platform = Platform("hangingPlatformGeo", z, null);
 			h.platformTRANS = platform.transform;
 			h.maxHeight = 3.5f;
 			h.frictionPtc = new[] { P("frictionA", platform.transform), P("frictionB", platform.transform) };
 			h.audioNode = Make.Audio(go);
 			h.audioClips = Make.Clips("hangingPlatform", 2);
-			Hurt(1f, z + 4f, go.transform);
 		}
 
 		// Tips down and up on its own; down, its platform lets the dodo drop onto the spikes.
@@ -409,24 +442,21 @@ namespace Host
 			GameObject go = O("hingePlatform", 1f, z + 4f);
 			Make.Audio(go);
 			BRAIN_hingePlatform h = go.AddComponent<BRAIN_hingePlatform>();
-			h.hingeAnimCtrl = Make.Anim(go, "hingePlatform_down", 0.2f, "hingePlatform_up", 0.2f);
-			h.platformCollider = Make.Box(O("hingePlatformGeo", 2.5f, z + 4f, go.transform), new Vector3(2f, 0.2f, 2f));
+			h.hingeAnimCtrl = Make.Anim(go, "hingePlatform_down", 1f, "hingePlatform_up", 0.2f);
+			h.platformCollider = Platform("hingePlatformGeo", z, go.transform).GetComponent<Collider>();
 			h.hingeDownSound = Make.Clip("hingeDown");
 			h.hingeUpSound = Make.Clip("hingeUp");
-			Hurt(1f, z + 4f, go.transform);
 		}
 
 		static void SpikedHingePlatform(float z)
 		{
 			GameObject go = Zone("spikedHingePlatform", z + 2f, 6f);
 			Make.Audio(go);
-			GameObject hinge = O("spikedHingeGeo", 2.5f, z + 4f);
-			Make.Anim(hinge, "hingeUp", 0.5f, "hingeDown", 0.5f);
+			GameObject hinge = Platform("spikedHingeGeo", z, null);
 			CONTROL_spikedHingePlatform h = go.AddComponent<CONTROL_spikedHingePlatform>();
-			h.hingeAnimNode = hinge.GetComponent<Animation>();
-			h.hingePlatformCollider = Make.Box(hinge, new Vector3(2f, 0.2f, 2f));
+			h.hingeAnimNode = Make.Anim(hinge, "hingeUp", 0.5f, "hingeDown", 1f);
+			h.hingePlatformCollider = hinge.GetComponent<Collider>();
 			h.hingeSounds = Make.Clips("spikedHinge", 2);
-			Hurt(1f, z + 4f, hinge.transform);
 		}
 
 		///////////// Platforms and machines (J27)
@@ -580,15 +610,20 @@ namespace Host
 			});
 			Make.Text("unloadText", 0.5f, 0.9f, "Dungeon", false).gameObject.AddComponent<guiText_UnloadStart>();
 
+			// the help for touch and, beside it, the one for a controller; each shows only in its own input mode
 			GameObject hud = GameObject.FindWithTag("BRAIN_GUI_HUD");
-			mfi_help mfiHelp = Make.Button("touchHelp", 0.5f, 0.5f, 0.4f, 0.3f, false).gameObject.AddComponent<mfi_help>();
-			mfiHelp.textureFuncs = mfiHelp.GetComponent<touchFunctions_GUITEXTURE>();
-			mfiHelp.textureFuncs.defaultCol = new Color(0.5f, 0.5f, 0.5f, 0.5f);
-			mfiHelp.inputTouch = hud.GetComponent<input_touch_gameplay>();
-			mfiHelp.inputMfi = hud.GetComponent<input_mfi_gameplay>();
-			mfiHelp.languageBrain = Make.Script<BRAIN_language>("languageBrain");
-			mfiHelp.helpTextures = Make.Texs("touchHelp", 10);
-			mfiHelp.isForTouch = true;
+			BRAIN_language language = Make.Script<BRAIN_language>("languageBrain");
+			foreach (string help in new[] { "touchHelp", "mfiHelp" })
+			{
+				mfi_help mfiHelp = Make.Button(help, help == "touchHelp" ? 0.3f : 0.7f, 0.5f, 0.3f, 0.3f, false).gameObject.AddComponent<mfi_help>();
+				mfiHelp.textureFuncs = mfiHelp.GetComponent<touchFunctions_GUITEXTURE>();
+				mfiHelp.textureFuncs.defaultCol = new Color(0.5f, 0.5f, 0.5f, 0.5f);
+				mfiHelp.inputTouch = hud.GetComponent<input_touch_gameplay>();
+				mfiHelp.inputMfi = hud.GetComponent<input_mfi_gameplay>();
+				mfiHelp.languageBrain = language;
+				mfiHelp.helpTextures = Make.Texs(help, 10);
+				mfiHelp.isForTouch = help == "touchHelp";
+			}
 
 			VignetteCTRL vignette = Camera.main.gameObject.AddComponent<VignetteCTRL>();
 			vignette.curShader = new Shader("vignette");
