@@ -176,5 +176,8 @@ public class InhabitantsTests : SceneTest
 		VignetteCTRL vignette = Camera.main.GetComponent<VignetteCTRL>();
 		Material material = (Material)typeof(VignetteCTRL).GetField("curMaterial", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(vignette);
 		Assert.Equal(6f, material.GetFloat("_VignettePower"));
+		Start("triggerTestLevel");
+		Do("joystick on", "wait 1.7");
+		Assert.True(Named("mfiHelp").GetComponent<GUITexture>().enabled, "controller help shown");
 	}
 }

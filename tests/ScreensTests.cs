@@ -16,7 +16,8 @@ public class ScreensTests : SceneTest
 		Transform dodo = Named<Transform>("dodo");
 		Do("down 100 400", "wait 0.5", "up");
 		Assert.NotEqual(0f, dodo.eulerAngles.y);
-		Do("touch 896 77", "wait 2");
+		Assert.Contains("\"Continuer\"", Do("down 896 77", "frame", "show"));
+		Do("up", "wait 2");
 		Assert.Equal("loadingScreen", Level);
 		Assert.Equal(1, PlayerPrefs.GetInt("currentHat"));
 	}
@@ -25,7 +26,8 @@ public class ScreensTests : SceneTest
 	public void CreditsButtonsOpenLinksAndMenuReturnsToMainMenu()
 	{
 		Start("creditLevel");
-		Do("wait 2", "touch 512 77", "touch 512 307", "frame");
+		Assert.Contains("www.galterio.com", Do("wait 2", "touch 512 77", "down 512 307", "frame", "show"));
+		Do("up", "frame");
 		Assert.Equal(new[] { "https://twitter.com/GalteRio", "http://www.galterio.com" }, Application.openedURLs.ToArray());
 		Do("touch 102 691", "wait 2");
 		Assert.Equal("mainMenuLevel", Level);
@@ -82,5 +84,7 @@ public class ScreensTests : SceneTest
 		Do("wait 0.3", "touch 512 230", "wait 0.6", "touch 512 230", "wait 0.6", "touch 512 230", "wait 0.6", "touch 512 230", "wait 1");
 		Assert.Equal(1, PlayerPrefs.GetInt("cageBreakout"));
 		Assert.True(hudSmash.enabled);
+		Do("hold keyboard_right", "wait 7");
+		Assert.Equal("cageIntroLevel", Level);
 	}
 }

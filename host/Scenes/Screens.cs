@@ -16,7 +16,9 @@ namespace Host
 
 		static touchFunctions_GUITEXT Label(string name, float x, float y, bool enabled, params string[] texts)
 		{
-			return Make.Say(Make.TextButton(name, x, y, texts[0], enabled), texts);
+			touchFunctions_GUITEXT t = Make.Say(Make.TextButton(name, x, y, texts[0], enabled), texts);
+			t.selectCol = new Color(1f, 1f, 1f, 1f);
+			return t;
 		}
 
 		static readonly string[] hatNames =
@@ -123,6 +125,7 @@ namespace Host
 			{
 				Make.Text("creditsText", 0.5f, 0.6f, "Dodo Master\nGalteRio");
 				brain.creditLinkText = Make.TextButton("creditsLinkText", 0.5f, 0.4f, "www.galterio.com", true, 300f, 40f);
+				brain.creditLinkText.selectCol = new Color(1f, 1f, 1f, 1f);
 				brain.creditLinkURL = "http://www.galterio.com";
 				touch.creditsLinkButton = brain.creditLinkText.guiText;
 				touch.inCredits = true;
