@@ -73,7 +73,6 @@ namespace UnityEngine
 	{
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		readonly List<string> queue = new List<string>();
-		public string lastPlayed;
 
 		public void AddClip(string clipName, float length) { states[clipName] = new AnimationState { name = clipName, length = length }; }
 
@@ -89,7 +88,6 @@ namespace UnityEngine
 			queue.Clear();
 			s.time = 0f;
 			s.playing = true;
-			lastPlayed = clipName;
 			return true;
 		}
 
