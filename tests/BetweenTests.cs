@@ -175,7 +175,7 @@ public class BetweenTests : SceneTest
 		Do("hold keyboard_right", "wait 4");
 		Assert.Equal("doorRoomLevel1", Level);
 		Assert.True(At("exitDoorGeo").y > closed);
-		Do("wait 6", "release keyboard_right", "wait 2");
+		Do("wait 3", "release keyboard_right", "wait 2");
 		Assert.Equal("finalLevel", Level);
 		Assert.Equal("doorRoomLevel1", PlayerPrefs.GetString("savedCheckPoint"));
 	}

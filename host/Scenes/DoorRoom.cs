@@ -1,7 +1,7 @@
 // The door room and the final level: the gameplay level plus door locks, the exit door and start positions
 // (door room), or the final trigger (final level). Along z: door locks at z 5 (dungeonLevel1) and 8
-// (prisonLevel1), the exit door at z 11 (a solid box, 3 high, that rises with it), BRAIN_game's exit at z 12;
-// start positions at z 0 and 9.5.
+// (prisonLevel1), the exit door at z 11 (a solid box from 1 to 3 up: it blocks the dodo until it has risen
+// by 1, as it stands on a later visit), BRAIN_game's exit at z 12; start positions at z 0 and 9.5.
 using UnityEngine;
 
 namespace Host
@@ -60,9 +60,9 @@ namespace Host
 			TRIGGER_exitDoor exit = Make.Script<TRIGGER_exitDoor>("exitDoor", null, new Vector3(0f, 1f, 11f));
 			Make.Box(exit.gameObject, new Vector3(4f, 2f, 1f), true);
 			exit.languageBRAIN = language;
-			exit.doorTrans = Make.Box(Make.Obj("exitDoorGeo", new Vector3(0f, 1.5f, 11.5f)), new Vector3(4f, 3f, 1f)).transform;
+			exit.doorTrans = Make.Box(Make.Obj("exitDoorGeo", new Vector3(0f, 2f, 11.5f)), new Vector3(4f, 2f, 1f)).transform;
 			exit.wheelTrans = Make.Obj("exitDoorWheel", new Vector3(1.5f, 3f, 11.5f)).transform;
-			exit.maxHeight = Make.Obj("exitDoorMaxHeight", new Vector3(0f, 3.5f, 11.5f)).transform;
+			exit.maxHeight = Make.Obj("exitDoorMaxHeight", new Vector3(0f, 3f, 11.5f)).transform;
 			exit.doorAudio = Make.Audio(exit.gameObject);
 			exit.doorOpeningClip = Make.Clip("doorOpening");
 			exit.doorOpenFinalClip = Make.Clip("doorOpenFinal");
