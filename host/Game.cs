@@ -140,7 +140,7 @@ namespace Host
 		}
 
 		// The screen as text: level, enabled GUI texts and textures on the screen with their rects, enabled renderers
-		// on the screen through the main camera with their screen points, the dodo where there is one.
+		// on the screen through the main camera with their screen points (a particle system's while it plays), the dodo where there is one.
 		public static string Show()
 		{
 			StringBuilder sb = new StringBuilder();
@@ -155,7 +155,8 @@ namespace Host
 				if (tex != null && tex.enabled && go.name != "fadeToBlack" && OnScreen(tex.GetScreenRect()))
 					sb.AppendLine("  texture " + go.name + (tex.texture != null && tex.texture.name != go.name ? " (" + tex.texture.name + ")" : "") + " [" + tex.GetScreenRect() + "]");
 				Renderer r = go.GetComponent<Renderer>();
-				Vector3 p = r != null && r.enabled && cam != null ? cam.WorldToScreenPoint(go.transform.position) : new Vector3(-1f, 0f, 0f);
+				ParticleSystem ps = go.GetComponent<ParticleSystem>();
+				Vector3 p = r != null && r.enabled && cam != null && (ps == null || ps.isPlaying) ? cam.WorldToScreenPoint(go.transform.position) : new Vector3(-1f, 0f, 0f);
 				if (p.z > 0f && OnScreen(new Rect(p.x, p.y, 0f, 0f)))
 					sb.AppendLine(string.Format(CultureInfo.InvariantCulture, "  object {0} at {1:0} {2:0}", go.name, p.x, p.y));
 			}

@@ -73,7 +73,7 @@ namespace Host
 				hud.pauseTouchFuncs, hud.healthGuiFuncs, hud.eggGuiFuncs }.Select(b => b.guiTexture).ToArray();
 			display.gameGuiHudGuiText = new[] { hud.eggTextFuncs.guiText };
 
-			GameObject cage = Make.Obj("dodoCage", dodo.transform.position + new Vector3(0f, -7.55f, 0f));
+			GameObject cage = Make.Obj("dodoCage", dodo.transform.position);
 			CONTROL_dodoCaged caged = cage.AddComponent<CONTROL_dodoCaged>();
 			caged.dodoCagePos = cage.transform;
 			caged.dodoCagedAnim = Make.Anim(Make.Obj("dodoCagedGeo", cage.transform.position, null, cage.transform),
