@@ -64,7 +64,6 @@ namespace Host
 			GameObject dodo = Gameplay.BuildLevel("cageIntroLevel");
 			// No exit: the game brain's collider is out of the way, as in the tutorial.
 			GameObject.FindWithTag("BRAIN_game").transform.position = new Vector3(0f, -50f, 0f);
-			GameObject.FindWithTag("dodoGEO").AddComponent<Renderer>();
 
 			// The gameplay HUD that the cage hides until the dodo breaks out.
 			BRAIN_guiHudTouch hud = GameObject.FindWithTag("BRAIN_GUI_HUD").GetComponent<BRAIN_guiHudTouch>();
