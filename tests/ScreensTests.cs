@@ -81,10 +81,18 @@ public class ScreensTests : SceneTest
 		Vector3 rest = shakey.localPosition;
 		Do("wait 24", "touch 512 230", "wait 0.45");
 		Assert.NotEqual(rest, shakey.localPosition);
-		Do("wait 0.3", "touch 512 230", "wait 0.6", "touch 512 230", "wait 0.6", "touch 512 230", "wait 0.6", "touch 512 230", "wait 1");
+		Do("wait 0.3", "touch 512 230", "wait 0.6", "touch 512 230", "wait 0.6", "touch 512 230", "wait 0.6", "touch 512 230");
+		// the cage bursts once, at the bottom of its drop
+		for (int i = 0; i < 100 && !Named<ParticleSystem>("cageExplosionDust").isPlaying; i++) Do("frame");
+		Assert.True(Named("dodoCage").transform.position.y < -8.2f);
+		Do("wait 1");
 		Assert.Equal(1, PlayerPrefs.GetInt("cageBreakout"));
 		Assert.True(hudSmash.enabled);
 		Do("hold keyboard_right", "wait 7");
 		Assert.Equal("cageIntroLevel", Level);
+		// on the next visit the dodo is already out
+		Do("release keyboard_right", "load cageIntroLevel", "wait 1");
+		Assert.True(Named<GUITexture>("smash").enabled && !Named<Renderer>("cageGeo").enabled);
+		Assert.Equal(1, PlayerPrefs.GetInt("cageBreakout"));
 	}
 }

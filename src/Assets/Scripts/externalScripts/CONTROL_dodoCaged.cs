@@ -48,10 +48,9 @@ public class CONTROL_dodoCaged : MonoBehaviour {
 	//------
 	
 	void Start (){
-        PlayerPrefs.SetInt("cageBreakout", 0);
-        
         if(!PlayerPrefs.HasKey("cageBreakout")){
 			PlayerPrefs.SetInt("cageBreakout", 0);
+            subtitlesCONTROL.enableSubtitles();
         }else{
             if(PlayerPrefs.GetInt("cageBreakout") == 1){
                 disableDodoCaged();
@@ -76,6 +75,7 @@ public class CONTROL_dodoCaged : MonoBehaviour {
             if(hitCount == 5){
                 detachDust.Play();
                 StartCoroutine("cageDrop");
+                hitCount++;
             }
         }
 	}
