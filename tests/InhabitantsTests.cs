@@ -47,6 +47,13 @@ public class InhabitantsTests : SceneTest
 		// the fireball flies at the standing dodo; the mechanical wanderer runs with its geometry easing after it,
 		// pauses and shakes at its waypoint, as the turning wanderer turns at the end of its patrol
 		Assert.True(Named("fireBall").transform.position.z < 25f);
+		// stepping out of the ghost's reach before each of four throws does not stop it for good
+		Start("ghostTestLevel");
+		Do("hold keyboard_left", "wait 1.3", "release keyboard_left", "wait 3");
+		for (int i = 0; i < 3; i++)
+			Do("hold keyboard_right", "wait 0.5", "release keyboard_right", "hold keyboard_left", "wait 0.5", "release keyboard_left", "wait 3.5");
+		Do("hold keyboard_right", "wait 0.5", "release keyboard_right", "wait 3");
+		Assert.True(Named("fireBall").transform.position.z < 25f);
 		Start("mechanicalWandererTestLevel");
 		Transform mech = Named("mechanicalWanderer").transform, turner = Named("turningWanderer").transform;
 		Do("wait 1");

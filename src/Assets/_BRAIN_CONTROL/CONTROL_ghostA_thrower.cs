@@ -101,8 +101,6 @@ public class CONTROL_ghostA_thrower : MonoBehaviour {
 		
 		chooseFireBall();
 
-		fireballNum ++;
-
 		yield return new WaitForSeconds(1.5f);
 
 		inTimer = false;
@@ -115,6 +113,8 @@ public class CONTROL_ghostA_thrower : MonoBehaviour {
 		if(gotDodo && !ghostFireBallCONTROL.thrown)
 		{
 			ghostFireBallCONTROL.throwFireBall(); 
+
+			fireballNum ++;
 		}
 	}
 
