@@ -24,6 +24,7 @@ public class TRIGGER_evilPitDeath : MonoBehaviour {
 	
 	void OnTriggerEnter(){
 		if(!isUsed){
+			isUsed = true;
 			dodoAnimBRAIN.hitFreezeMovement = true;
 			deathFirePtcTrans.position = dodoTrans.position;
 			deathFirePTC.Play();
