@@ -44,8 +44,9 @@ public class InhabitantsTests : SceneTest
 			Assert.True(Peak(0.5f) > y + 0.3f && dead(), enemy + " dies and the dodo bounces");
 			Assert.Equal(0, Health);
 		}
-		// the fireball flies at the standing dodo; the mechanical wanderer runs with its geometry easing after it,
-		// pauses and shakes at its waypoint, as the turning wanderer turns at the end of its patrol
+		// the fireball flies at the standing dodo; the mechanical wanderer runs with its geometry easing after it
+		// (once a frame: about speed x smooth time behind), pauses and shakes at its waypoint, as the turning
+		// wanderer turns at the end of its patrol
 		Assert.True(Named("fireBall").transform.position.z < 25f);
 		// stepping out of the ghost's reach before each of four throws does not stop it for good
 		Start("ghostTestLevel");
@@ -57,7 +58,7 @@ public class InhabitantsTests : SceneTest
 		Start("mechanicalWandererTestLevel");
 		Transform mech = Named("mechanicalWanderer").transform, turner = Named("turningWanderer").transform;
 		Do("wait 1");
-		Assert.InRange(Named("mechanicalWandererGeo").transform.position.z - mech.position.z, 0.1f, 1f);
+		Assert.InRange(Named("mechanicalWandererGeo").transform.position.z - mech.position.z, 0.3f, 1f);
 		Do("wait 1.5");
 		Assert.True(Anim("mechanicalShakeSide").IsPlaying("CAMERA_shake") && Anim("turningWanderer").IsPlaying("wonderer_turn"));
 		Assert.Equal(0f, mech.GetComponent<WANDERER_rawMovement>().walkSpeed);
@@ -69,7 +70,7 @@ public class InhabitantsTests : SceneTest
 		Do("hold keyboard_right", "wait 0.5");
 		Assert.NotEqual(at, mech.position);
 		Start("mechanicalWandererTestLevel");
-		Do("hold keyboard_right", "wait 1.5");
+		Do("hold keyboard_right", "wait 1.8");
 		Assert.Equal(1, Health);
 	}
 

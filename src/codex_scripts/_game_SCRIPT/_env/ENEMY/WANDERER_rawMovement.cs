@@ -44,10 +44,6 @@ public class WANDERER_rawMovement : MonoBehaviour {
 	public void activateWonderer(){
 		activated = true;
 		
-		if(useSmooth){
-			smoothMoveFuncs.enableSmooth();
-		}
-		
 		if(!inTimer){
 			if(useSmooth){
 				smoothMoveFuncs.enableSmooth();
