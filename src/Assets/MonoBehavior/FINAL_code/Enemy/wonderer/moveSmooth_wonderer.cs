@@ -12,7 +12,9 @@ public class moveSmooth_wonderer : MonoBehaviour {
 	
 	public void enableSmooth(){
 		activated = true;
-		StartCoroutine(calculateSmooth());
+		if(!inTimer){
+			StartCoroutine(calculateSmooth());
+		}
 	}
 	
 	public void disableSmooth(){
@@ -20,6 +22,7 @@ public class moveSmooth_wonderer : MonoBehaviour {
 	}
 	
 	IEnumerator calculateSmooth(){
+		inTimer = true;
 		while(activated){
 			
 			transform.position = new Vector3(
@@ -29,5 +32,6 @@ public class moveSmooth_wonderer : MonoBehaviour {
 			
 			yield return new WaitForEndOfFrame();
 		}
+		inTimer = false;
 	}
 }
