@@ -27,11 +27,11 @@ public class CONTROL_platformCogs : MonoBehaviour
     {
         if (horizontal)
         {
-            cogRot = -parentTrans.position.z * circumference;
+            cogRot = -parentTrans.position.z / circumference * 360f;
         }
         else
         {
-            cogRot = -parentTrans.position.y * circumference;
+            cogRot = -parentTrans.position.y / circumference * 360f;
         }
 
          cogJntOne.eulerAngles = new Vector3(cogRot, 0f, 0f);
