@@ -97,7 +97,7 @@ namespace Host
 				jewel.unlitJewelGeo = Make.Obj("jewelUnlit", jewelAt.position, null, jewelAt).AddComponent<Renderer>();
 				jewel.litJewelGeo = Make.Obj("jewelLit", jewelAt.position, null, jewelAt).AddComponent<Renderer>();
 				jewel.jewelGlow = Make.Obj("jewelGlow", jewelAt.position, null, jewelAt).AddComponent<Renderer>();
-				jewel.unlitJewelGeo.enabled = jewel.jewelGlow.enabled = false;
+				jewel.litJewelGeo.enabled = jewel.jewelGlow.enabled = false;
 				jewel.statTrans = Make.Obj("statOrb", jewelAt.position, null, jewelAt).transform;
 				jewel.statTrail = jewel.statTrans.gameObject.AddComponent<TrailRenderer>();
 				jewel.statTrail.enabled = false;

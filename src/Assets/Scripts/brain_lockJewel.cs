@@ -46,8 +46,8 @@ public class brain_lockJewel : MonoBehaviour {
 	}
 		
 	public void activateJewel () {
-		litJewelGeo.enabled = false;
-		unlitJewelGeo.enabled = true;
+		litJewelGeo.enabled = true;
+		unlitJewelGeo.enabled = false;
 		jewelGlow.enabled = true;
 
 	}
