@@ -70,7 +70,7 @@ public class TRIGGER_doorLock : MonoBehaviour {
 		getInitialLockStatus();
 		
 		
-		doorLockTextFuncs = doorLockEnterTextFuncs;
+		doorLockTextFuncs = isLocked ? doorLockUnlockTextFuncs : doorLockEnterTextFuncs;
 		
 		Invoke("getKeyStatus", 0.15f);
 		

@@ -10,6 +10,7 @@ public class BRAIN_keys : MonoBehaviour {
 		if(!PlayerPrefs.HasKey("doorKey"))
 		{
 			PlayerPrefs.SetInt("doorKey", 1);
+			hasKey = true;
 		    }
 		else
 		{
