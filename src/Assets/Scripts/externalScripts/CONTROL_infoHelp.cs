@@ -55,10 +55,9 @@ public class CONTROL_infoHelp : MonoBehaviour {
         if(hit.tag == "CharCtrl_dodo"){
             activateHelp =  true;
 			
-			if(!inFade){
-				infoText.enabled = true;
-				StartCoroutine("FadeIn");
-			}
+			StopCoroutine("FadeOut");
+			infoText.enabled = true;
+			StartCoroutine("FadeIn");
             
         }
 		
@@ -66,7 +65,8 @@ public class CONTROL_infoHelp : MonoBehaviour {
 	
 	void OnTriggerExit (Collider hit){
 		
-		if(hit.tag == "CharCtrl_dodo" && !inFade){
+		if(hit.tag == "CharCtrl_dodo"){
+			StopCoroutine("FadeIn");
 			StartCoroutine("FadeOut");
 		}
 		
