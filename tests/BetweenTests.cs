@@ -81,6 +81,27 @@ public class BetweenTests : SceneTest
 		Assert.Equal("loadingScreen", Level);
 	}
 
+	// J35: a controller unplugged gives the buttons back to touch, its highlight gone; one plugged in late picks with A.
+	[Fact]
+	public void StatsScreenControllerUnpluggedAndPluggedInLate()
+	{
+		Start("statsScreen");
+		LevelEggs(6, 12);
+		PlayerPrefs.SetInt("prisonLevel3keyCompleted", 1);
+		touchFunctions_GUITEXTURE button = Named<touchFunctions_GUITEXTURE>("continueButton");
+		Do("joystick on", "wait 3");
+		Assert.Equal(button.touchDownScale, button.transform.localScale);
+		Do("joystick off", "wait 1.5");
+		Assert.Equal(button.defaultScale, button.transform.localScale);
+		Do("touch 819 115", "wait 2");
+		Assert.Equal("doorRoomLevel1", Level);
+
+		Start("statsScreen");
+		LevelEggs(3, 12);
+		Do("wait 3", "joystick on", "wait 1.5", "key JoystickButton0", "wait 2");
+		Assert.Equal("loadingScreen", Level);
+	}
+
 	// J38: a level achievement, called as its caller would, is kept offline (never signed in).
 	[Fact]
 	public void LevelAchievementKeptOffline()

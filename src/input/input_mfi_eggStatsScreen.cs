@@ -15,7 +15,7 @@ public class input_mfi_eggStatsScreen : MonoBehaviour
 
 
 	// Use this for initialization
-	void Start ()
+	void Awake ()
 	{
 		menuModeIndex = 3;
 	}

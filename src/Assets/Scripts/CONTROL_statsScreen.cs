@@ -227,6 +227,10 @@ public class BRAIN_statsScreen : MonoBehaviour
                     joystickDetected = true;
                 }
             }
+            else
+            {
+                joystickDetected = false;
+            }
 
             if (joystickDetected)
             {
@@ -237,6 +241,7 @@ public class BRAIN_statsScreen : MonoBehaviour
                 else
                 {
                     joystickConnected = true;
+                    inputIndex = 1;
                     touchScriptDisable();
                     mfiScriptEnable();
                     mfiInputMenuSetup();
@@ -249,6 +254,7 @@ public class BRAIN_statsScreen : MonoBehaviour
                 if (joystickConnected)
                 {
                     joystickConnected = false;
+                    inputIndex = 0;
                     mfiScriptDisable();
                     mfiInputUnload();
                     touchScriptEnable();
