@@ -40,6 +40,15 @@ public class BetweenTests : SceneTest
 		Assert.Equal("completionLevel", Level);
 	}
 
+	// J14: with the controller unplugged, Continue by touch goes on.
+	[Fact]
+	public void CutsceneControllerUnpluggedContinuesByTouch()
+	{
+		Start("cutSceneA1");
+		Do("joystick on", "wait 2", "joystick off", "wait 1.5");
+		Assert.Contains("cutSceneA1 slide 2 (EN)", Do("touch 901 77", "wait 2.5", "show"));
+	}
+
 	static void LevelEggs(int collected, int max)
 	{
 		PlayerPrefs.SetString("statsScreenLevelName", "prisonLevel3D");

@@ -389,6 +389,8 @@ public class CONTROL_cutscenes : MonoBehaviour {
 				} else {
 					joystickDetected = true;
 				}
+			} else {
+				joystickDetected = false;
 			}
 			
 			if(joystickDetected) {
