@@ -111,14 +111,15 @@ public class BetweenTests : SceneTest
 		Assert.Equal("loadingScreen", Level);
 	}
 
-	// J38: a level achievement, called as its caller would, is kept offline (never signed in).
+	// J38: a level achievement, called as its caller would, is kept offline after the earlier ones (never signed in).
 	[Fact]
 	public void LevelAchievementKeptOffline()
 	{
 		Start("statsScreen");
+		PlayerPrefs.SetString("offlineIdList", "ddmAch21_");
 		BRAIN_gameCenterStatsScreen gc = Named<BRAIN_gameCenterStatsScreen>("BRAIN_gameCenter");
 		gc.achievementAchieved(gc.iPhoneLevelAchieveID("dungeonLevel4"));
-		Assert.Equal("ddmPDAch001_", PlayerPrefs.GetString("offlineIdList"));
+		Assert.Equal("ddmAch21_ddmPDAch001_", PlayerPrefs.GetString("offlineIdList"));
 	}
 
 	static Vector3 At(string name) { return Named<Transform>(name).position; }

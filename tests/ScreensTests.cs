@@ -36,9 +36,10 @@ public class ScreensTests : SceneTest
 	[Fact]
 	public void CompletionScreenKeepsAchievementOfflineAndControllerPicksReview()
 	{
+		PlayerPrefs.SetString("offlineIdList", "ddmPDAch001_");
 		Start("completionLevel");
 		Do("joystick on", "wait 2");
-		Assert.Equal("ddmAch21_", PlayerPrefs.GetString("offlineIdList"));
+		Assert.Equal("ddmPDAch001_ddmAch21_", PlayerPrefs.GetString("offlineIdList"));
 		Do("axis droid_dpad_H 1", "axis droid_dpad_H 0", "key Joystick1Button0", "frame");
 		Assert.Contains("amzn://apps/android?p=com.GalteRio.DodoMasterAM", Application.openedURLs);
 	}

@@ -17,7 +17,7 @@ public class BRAIN_gameCenterCompletionScreen : MonoBehaviour {
 		}
 		else
 		{
-			offlineIdString = offlineIdString + achievementIDName + "_" ;
+			offlineIdString = PlayerPrefs.GetString("offlineIdList") + achievementIDName + "_" ;
 			PlayerPrefs.SetString("offlineIdList", offlineIdString);
 			PlayerPrefs.Save();
 		}

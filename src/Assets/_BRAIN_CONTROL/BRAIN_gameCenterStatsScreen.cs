@@ -39,7 +39,7 @@ public class BRAIN_gameCenterStatsScreen : MonoBehaviour {
 		}
 		else
 		{
-			offlineIdString = offlineIdString + achievementID  + "_" ;
+			offlineIdString = PlayerPrefs.GetString("offlineIdList") + achievementID  + "_" ;
 			PlayerPrefs.SetString("offlineIdList", offlineIdString);
 		}
 	}
