@@ -172,6 +172,7 @@ public class BRAIN_guiHudTouch : MonoBehaviour {
 			}
 			else {
 				joystickConnected = true;
+				inputIndex = 1;
 				preventTouchOptionsDamage();	
 				enableTouchInputScript(false);
 				hideGameplayGUI();
@@ -184,6 +185,7 @@ public class BRAIN_guiHudTouch : MonoBehaviour {
 		else {
 			if (joystickConnected == true){	
 				joystickConnected = false;
+				inputIndex = 0;
 				preventMfiOptionsDamage();
 				enableMfiInputScript(false);
 				pickwalkerGameplay.resetAllActives();
