@@ -70,6 +70,17 @@ public class ScreensTests : SceneTest
 		Assert.Equal("mainMenuLevel", Level);
 	}
 
+	// J40: each subtitle fades in, and out again before the next.
+	[Fact]
+	public void CageIntroSubtitlesFadeInAndOut()
+	{
+		Start("cageIntroLevel");
+		Assert.Contains("for a long time.", Do("wait 4", "show"));
+		Do("wait 3.5");
+		Assert.True(Named<GUIText>("subtitles").color.a < 0.05f);
+		Assert.Contains("what the sun looks like.", Do("wait 2", "show"));
+	}
+
 	[Fact]
 	public void CageIntroPlaysSubtitlesAndFiveSmashesBreakTheCage()
 	{

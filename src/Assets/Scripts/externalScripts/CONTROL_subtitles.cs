@@ -112,8 +112,6 @@ public class CONTROL_subtitles : MonoBehaviour {
 	
 	IEnumerator FadeIn (bool isGuiText){
 		
-        yield return new WaitForSeconds(3.0f);        
-		
 		float f = 0.0f;
         
         while(f <= 1.05f){
