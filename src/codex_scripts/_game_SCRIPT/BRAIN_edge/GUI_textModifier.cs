@@ -34,18 +34,26 @@ public class touchFunctions_GUITEXT : MonoBehaviour {
 		tempCol.a = 0f;
 		meinGuiText.color = tempCol;
 		guiTextEnable();
-		if(!inTimer){
-			guiTextEnable();
-			tempAlpha = 0f;
-			StartCoroutine(fadeOnTimer());
+		// a fade still running gives way
+		if(inTimer){
+			StopCoroutine("fadeOnTimer");
+			StopCoroutine("fadeOffTimer");
 		}
+		guiTextEnable();
+		tempAlpha = 0f;
+		StartCoroutine("fadeOnTimer");
 	}
 
 	public void fadeOff(){
-		if(!inTimer){
-			tempAlpha = 0.63f;
-			StartCoroutine(fadeOffTimer());
+		// a fade still running gives way, from the alpha it reached
+		if(inTimer){
+			StopCoroutine("fadeOnTimer");
+			StopCoroutine("fadeOffTimer");
 		}
+		else{
+			tempAlpha = 0.63f;
+		}
+		StartCoroutine("fadeOffTimer");
 	}
 
 	bool inTimer;

@@ -85,18 +85,26 @@ public class touchFunctions_GUITEXTURE : MonoBehaviour {
 		tempCol.a = 0f;
 		meinGui.color = tempCol;
 		guiVisOn();
-		if(!inTimer){
-			tempAlpha = 0f;
-			guiVisOn();
-			StartCoroutine(fadeOnTimer());
+		// a fade still running gives way
+		if(inTimer){
+			StopCoroutine("fadeOnTimer");
+			StopCoroutine("fadeOffTimer");
 		}
+		tempAlpha = 0f;
+		guiVisOn();
+		StartCoroutine("fadeOnTimer");
 	}
 	
 	public void fadeOff(){
-		if(!inTimer){
-			tempAlpha = 0.5f;
-			StartCoroutine(fadeOffTimer());
+		// a fade still running gives way, from the alpha it reached
+		if(inTimer){
+			StopCoroutine("fadeOnTimer");
+			StopCoroutine("fadeOffTimer");
 		}
+		else{
+			tempAlpha = 0.5f;
+		}
+		StartCoroutine("fadeOffTimer");
 	}
 	
 	float tempAlpha;
