@@ -23,7 +23,7 @@ public class mainMenu_BG_aspectRatio : MonoBehaviour {
 
         widthHeightRatio = (float)Screen.width / (float)Screen.height;
 
-        tempString = widthHeightRatio.ToString(CultureInfo.InvariantCulture);
+        tempString = widthHeightRatio.ToString("0.000", CultureInfo.InvariantCulture);
         ratioString = tempString[0].ToString();
         ratioString += tempString[1].ToString();
         ratioString += tempString[2].ToString();
