@@ -18,6 +18,7 @@ public class BRAIN_guiHudDisplay : MonoBehaviour {
 	private Vector3 doorLockButtonGuiOn = new Vector3 (0.23f, 0.23f, 0.23f);
 	private Color gameGuiColOn = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 	private Color gameGuiColOff = new Color (0.5f, 0.5f, 0.5f, 0.25f);
+	private Color doorsTextCol; // the doors text's colour before any dimming
 	public bool pauseDoorsButtonEnable;
 	public int myLanguageInd;
 
@@ -50,7 +51,10 @@ public class BRAIN_guiHudDisplay : MonoBehaviour {
 		}
 	}
 	public void setDoorsIconDisplay(){
-		Color temp = pauseMenuGuiTextFR[4].color;
+		if (doorsTextCol.a == 0f) { // read once, before the disabled look dims it
+			doorsTextCol = pauseMenuGuiTextFR[4].color;
+		}
+		Color temp = doorsTextCol;
 		Color temp2 = temp;
 		temp2.a = 0.5f;
 		if (pauseDoorsButtonEnable) {
