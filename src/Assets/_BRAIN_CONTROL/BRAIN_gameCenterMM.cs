@@ -40,6 +40,10 @@ public class BRAIN_gameCenterMM : MonoBehaviour {
 		{
 			Social.localUser.Authenticate(authenticateUser);
 		}
+		else
+		{
+			authenticateUser(true);
+		}
 
 		Invoke("saveAllPrefs", 0.25f); 
 	}
@@ -49,12 +53,16 @@ public class BRAIN_gameCenterMM : MonoBehaviour {
 		// has been Authenticated and I have offline Achievements to report 
 		if(authenticateSuccess && doAchievementCatchup)
 		{
+			// a pending reset goes first, the offline achievements follow once it is done (resetShizz)
 			if(doAchievementReset)
 			{
 				resetAchievements();
 				setResetPref(0);
 			}
-			reportOfflineAchievements();
+			else
+			{
+				reportOfflineAchievements();
+			}
 		}
 	}
 
@@ -65,7 +73,11 @@ public class BRAIN_gameCenterMM : MonoBehaviour {
 	
 	void resetShizz(bool isSuccess)
 	{
-		
+		if(doAchievementReset)
+		{
+			doAchievementReset = false;
+			reportOfflineAchievements();
+		}
 	}
 	
 	void reportOfflineAchievements()
@@ -85,7 +97,7 @@ public class BRAIN_gameCenterMM : MonoBehaviour {
 		if(listString != string.Empty)
 		{
 			doAchievementCatchup = true;
-			archieveOfflineStringArray =  listString.Split(char.Parse("_")); 
+			archieveOfflineStringArray =  listString.TrimEnd(char.Parse("_")).Split(char.Parse("_")); 
 	 	}
 	}
 	
