@@ -40,6 +40,15 @@ public class BetweenTests : SceneTest
 		Assert.Equal("completionLevel", Level);
 	}
 
+	// J14: with the controller unplugged, Continue by touch goes on.
+	[Fact]
+	public void CutsceneControllerUnpluggedContinuesByTouch()
+	{
+		Start("cutSceneA1");
+		Do("joystick on", "wait 2", "joystick off", "wait 1.5");
+		Assert.Contains("cutSceneA1 slide 2 (EN)", Do("touch 901 77", "wait 2.5", "show"));
+	}
+
 	static void LevelEggs(int collected, int max)
 	{
 		PlayerPrefs.SetString("statsScreenLevelName", "prisonLevel3D");
@@ -81,14 +90,36 @@ public class BetweenTests : SceneTest
 		Assert.Equal("loadingScreen", Level);
 	}
 
-	// J38: a level achievement, called as its caller would, is kept offline (never signed in).
+	// J35: a controller unplugged gives the buttons back to touch, its highlight gone; one plugged in late picks with A.
+	[Fact]
+	public void StatsScreenControllerUnpluggedAndPluggedInLate()
+	{
+		Start("statsScreen");
+		LevelEggs(6, 12);
+		PlayerPrefs.SetInt("prisonLevel3keyCompleted", 1);
+		touchFunctions_GUITEXTURE button = Named<touchFunctions_GUITEXTURE>("continueButton");
+		Do("joystick on", "wait 3");
+		Assert.Equal(button.touchDownScale, button.transform.localScale);
+		Do("joystick off", "wait 1.5");
+		Assert.Equal(button.defaultScale, button.transform.localScale);
+		Do("touch 819 115", "wait 2");
+		Assert.Equal("doorRoomLevel1", Level);
+
+		Start("statsScreen");
+		LevelEggs(3, 12);
+		Do("wait 3", "joystick on", "wait 1.5", "key JoystickButton0", "wait 2");
+		Assert.Equal("loadingScreen", Level);
+	}
+
+	// J38: a level achievement, called as its caller would, is kept offline after the earlier ones (never signed in).
 	[Fact]
 	public void LevelAchievementKeptOffline()
 	{
 		Start("statsScreen");
+		PlayerPrefs.SetString("offlineIdList", "ddmAch21_");
 		BRAIN_gameCenterStatsScreen gc = Named<BRAIN_gameCenterStatsScreen>("BRAIN_gameCenter");
 		gc.achievementAchieved(gc.iPhoneLevelAchieveID("dungeonLevel4"));
-		Assert.Equal("ddmPDAch001_", PlayerPrefs.GetString("offlineIdList"));
+		Assert.Equal("ddmAch21_ddmPDAch001_", PlayerPrefs.GetString("offlineIdList"));
 	}
 
 	static Vector3 At(string name) { return Named<Transform>(name).position; }

@@ -36,9 +36,10 @@ public class ScreensTests : SceneTest
 	[Fact]
 	public void CompletionScreenKeepsAchievementOfflineAndControllerPicksReview()
 	{
+		PlayerPrefs.SetString("offlineIdList", "ddmPDAch001_");
 		Start("completionLevel");
 		Do("joystick on", "wait 2");
-		Assert.Equal("ddmAch21_", PlayerPrefs.GetString("offlineIdList"));
+		Assert.Equal("ddmPDAch001_ddmAch21_", PlayerPrefs.GetString("offlineIdList"));
 		Do("axis droid_dpad_H 1", "axis droid_dpad_H 0", "key Joystick1Button0", "frame");
 		Assert.Contains("amzn://apps/android?p=com.GalteRio.DodoMasterAM", Application.openedURLs);
 	}
@@ -67,6 +68,17 @@ public class ScreensTests : SceneTest
 		Assert.DoesNotContain("Touchez les flèches", Game.Show());
 		Do("wait 5", "release keyboard_right", "wait 2");
 		Assert.Equal("mainMenuLevel", Level);
+	}
+
+	// J40: each subtitle fades in, and out again before the next.
+	[Fact]
+	public void CageIntroSubtitlesFadeInAndOut()
+	{
+		Start("cageIntroLevel");
+		Assert.Contains("for a long time.", Do("wait 4", "show"));
+		Do("wait 3.5");
+		Assert.True(Named<GUIText>("subtitles").color.a < 0.05f);
+		Assert.Contains("what the sun looks like.", Do("wait 2", "show"));
 	}
 
 	[Fact]
