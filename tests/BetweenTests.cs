@@ -38,12 +38,7 @@ public class BetweenTests : SceneTest
 		Do("joystick on", "wait 2");
 		for (int i = 0; i < 3; i++) Do("key Joystick1Button0", "wait 2.5");
 		Assert.Equal("completionLevel", Level);
-	}
-
-	// J14: with the controller unplugged, Continue by touch goes on.
-	[Fact]
-	public void CutsceneControllerUnpluggedContinuesByTouch()
-	{
+		// with the controller unplugged, Continue by touch goes on
 		Start("cutSceneA1");
 		Do("joystick on", "wait 2", "joystick off", "wait 1.5");
 		Assert.Contains("cutSceneA1 slide 2 (EN)", Do("touch 901 77", "wait 2.5", "show"));
@@ -77,7 +72,7 @@ public class BetweenTests : SceneTest
 		Assert.Equal(1, PlayerPrefs.GetInt("unlockedCostumeNum"));
 	}
 
-	// J35 under 33 %: no key, only Retry, which by controller sends the level back to its first part.
+	// J35 under 33 %: no key, only Retry, which by controller sends the level back to its first part; the controller plugged in or out.
 	[Fact]
 	public void StatsScreenFewEggsRetryByController()
 	{
@@ -88,12 +83,7 @@ public class BetweenTests : SceneTest
 		Do("key JoystickButton0", "wait 2");
 		Assert.Equal("prisonLevel3A", PlayerPrefs.GetString("savedCheckPoint"));
 		Assert.Equal("loadingScreen", Level);
-	}
-
-	// J35: a controller unplugged gives the buttons back to touch, its highlight gone; one plugged in late picks with A.
-	[Fact]
-	public void StatsScreenControllerUnpluggedAndPluggedInLate()
-	{
+		// a controller unplugged gives the buttons back to touch, its highlight gone; one plugged in late picks with A
 		Start("statsScreen");
 		LevelEggs(6, 12);
 		PlayerPrefs.SetInt("prisonLevel3keyCompleted", 1);

@@ -70,17 +70,6 @@ public class ScreensTests : SceneTest
 		Assert.Equal("mainMenuLevel", Level);
 	}
 
-	// J40: each subtitle fades in, and out again before the next.
-	[Fact]
-	public void CageIntroSubtitlesFadeInAndOut()
-	{
-		Start("cageIntroLevel");
-		Assert.Contains("for a long time.", Do("wait 4", "show"));
-		Do("wait 3.5");
-		Assert.True(Named<GUIText>("subtitles").color.a < 0.05f);
-		Assert.Contains("what the sun looks like.", Do("wait 2", "show"));
-	}
-
 	[Fact]
 	public void CageIntroPlaysSubtitlesAndFiveSmashesBreakTheCage()
 	{
@@ -89,9 +78,14 @@ public class ScreensTests : SceneTest
 		Assert.Equal("`I have been down here for a long time.`", Named<GUIText>("subtitles").text);
 		GUITexture hudSmash = Named<GUITexture>("smash");
 		Assert.False(hudSmash.enabled);
+		// each subtitle fades in, and out again before the next
+		Assert.Contains("for a long time.", Do("wait 3", "show"));
+		Do("wait 3.5");
+		Assert.True(Named<GUIText>("subtitles").color.a < 0.05f);
+		Assert.Contains("what the sun looks like.", Do("wait 2", "show"));
 		Transform shakey = Find<Transform>("shakeyCAM");
 		Vector3 rest = shakey.localPosition;
-		Do("wait 24", "touch 512 230", "wait 0.45");
+		Do("wait 15.5", "touch 512 230", "wait 0.45");
 		Assert.NotEqual(rest, shakey.localPosition);
 		Do("wait 0.3", "touch 512 230", "wait 0.6", "touch 512 230", "wait 0.6", "touch 512 230", "wait 0.6", "touch 512 230");
 		// the cage bursts once, at the bottom of its drop
