@@ -44,9 +44,7 @@ public class InhabitantsTests : SceneTest
 			Assert.True(Peak(0.5f) > y + 0.3f && dead(), enemy + " dies and the dodo bounces");
 			Assert.Equal(0, Health);
 		}
-		// the fireball flies at the standing dodo; the mechanical wanderer runs with its geometry easing after it
-		// (once a frame: about speed x smooth time behind), pauses and shakes at its waypoint, as the turning
-		// wanderer turns at the end of its patrol
+		// the fireball flies at the standing dodo
 		Assert.True(Named("fireBall").transform.position.z < 25f);
 		// stepping out of the ghost's reach before each of four throws does not stop it for good
 		Start("ghostTestLevel");
@@ -55,6 +53,8 @@ public class InhabitantsTests : SceneTest
 			Do("hold keyboard_right", "wait 0.5", "release keyboard_right", "hold keyboard_left", "wait 0.5", "release keyboard_left", "wait 3.5");
 		Do("hold keyboard_right", "wait 0.5", "release keyboard_right", "wait 3");
 		Assert.True(Named("fireBall").transform.position.z < 25f);
+		// the mechanical wanderer runs with its geometry easing after it (once a frame: about speed x smooth time
+		// behind), pauses and shakes at its waypoint, as the turning wanderer turns at the end of its patrol
 		Start("mechanicalWandererTestLevel");
 		Transform mech = Named("mechanicalWanderer").transform, turner = Named("turningWanderer").transform;
 		Do("wait 1");
