@@ -357,15 +357,11 @@ public class TOUCH_BRAIN_languageScreen : MonoBehaviour
 
 	void killInput ()
 	{
-		bool bolHolderOne = true;
-		
-		bool bolHolderTwo = joystickConnected;
-		
-		if (bolHolderTwo == false)
+		if (!joystickConnected)
 		{
 			inputTouchLanguage.enabled = false;
 		}
-		else if (bolHolderTwo == bolHolderOne)
+		else if (joystickConnected)
 		{
 			inputMfiLanguage.enabled = false;
 		}
