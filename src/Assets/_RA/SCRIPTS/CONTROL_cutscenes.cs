@@ -99,9 +99,6 @@ public class CONTROL_cutscenes : MonoBehaviour {
 
 	// Delay re-enabling input after a slide change
 	IEnumerator nextSlideInputUnPause () {
-		// Default Active input
-		bool joystickBool = true;
-
 		// Delay
 		yield return new WaitForSeconds(2.0f);
 		
@@ -111,23 +108,20 @@ public class CONTROL_cutscenes : MonoBehaviour {
 		}
 
 		// If there is an MFI connected...
-		if(joystickConnected == joystickBool) {
+		if(joystickConnected) {
 			cinematicsMfiInput.enableMfiInput();
 		}
 	}
 
 	// Pause Inputs
 	private void pauseInputs () {
-		// Default active input
-		bool joystickBool = true;
-
 		// If there is no MFI...
 		if(!joystickConnected) {
 			cinematicsTouchInput.disableInput();
 		}
 
 		// If there is an MFI connected...
-		if(joystickConnected == joystickBool) {
+		if(joystickConnected) {
 			cinematicsMfiInput.disableMfiInput();
 		}
 	}
@@ -183,9 +177,6 @@ public class CONTROL_cutscenes : MonoBehaviour {
 
 	// Timer for teh intial fade to DEFAULT BACKGROUND COLOUR
 	IEnumerator fadeToWhiteTimer () {
-		// Default active input
-		bool joystickBool = true;
-
 		// Wait while fading in
 		yield return new WaitForSeconds(1.5f);
 		
@@ -201,7 +192,7 @@ public class CONTROL_cutscenes : MonoBehaviour {
 		}
 		
 		// If there is an MFI connected...
-		if(joystickConnected == joystickBool) {
+		if(joystickConnected) {
 			cinematicsMfiInput.enableMfiInput();
 		}
 	}
