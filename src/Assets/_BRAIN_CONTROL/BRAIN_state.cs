@@ -46,9 +46,9 @@ public class BRAIN_state : MonoBehaviour {
 
 		musicCONTROL[2] = tempArray[2].GetComponent<CONTROL_music>();
 
-		eggsBRAIN = gameObject.GetComponent<BRAIN_eggs>() as BRAIN_eggs;
+		eggsBRAIN = gameObject.GetComponent<BRAIN_eggs>();
 		
-		healthBRAIN = gameObject.GetComponent<BRAIN_health>() as BRAIN_health;
+		healthBRAIN = gameObject.GetComponent<BRAIN_health>();
 
 		currentLevelName = Application.loadedLevelName;
 
