@@ -18,11 +18,11 @@ public class selfDestruct_ghostA_thrower : MonoBehaviour {
 
 	void Awake()
 	{
-		dodoBRAIN = GameObject.FindWithTag("CharCtrl_dodo").GetComponent<BRAIN_dodo>() as BRAIN_dodo;
+		dodoBRAIN = GameObject.FindWithTag("CharCtrl_dodo").GetComponent<BRAIN_dodo>();
         
-		dodoTrans = GameObject.FindWithTag("CharCtrl_dodo").GetComponent<Transform>() as Transform; 
+		dodoTrans = GameObject.FindWithTag("CharCtrl_dodo").GetComponent<Transform>(); 
 
-		healthBrain = GameObject.FindWithTag("BRAIN_game").GetComponent<BRAIN_health>() as BRAIN_health;
+		healthBrain = GameObject.FindWithTag("BRAIN_game").GetComponent<BRAIN_health>();
 
 		ghostPos = transform.position.y + 0.1f; 
 		
