@@ -5,9 +5,6 @@ public class BRAIN_headphonesLevel : MonoBehaviour
 	public CONTROL_fadeToBlack fadeToBlackCONTROL;
 	public touchFunctions_GUITEXT headPhonesTextFuncs;
 	public Font russianFont;
-	public BRAIN_headphonesLevel()
-	{
-	}
 
 	private void Start( )
 	{

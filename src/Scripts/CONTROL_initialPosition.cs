@@ -9,9 +9,6 @@ public class CONTROL_initialPosition : MonoBehaviour
 	int startPosIndex;
 	public CAMERA_smoothLocationSwitch smoothLocSwitchCAM;
 	Vector3 IndexPos;
-	public CONTROL_initialPosition()
-	{
-	}
 
 	private void Start( )
 	{

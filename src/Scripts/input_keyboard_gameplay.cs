@@ -13,9 +13,6 @@ public class input_keyboard_gameplay : MonoBehaviour
 	bool kbPause;
 	public BRAIN_guiHudTouch guiHudTouchBRAIN;
 	bool disableInputActions;
-	public input_keyboard_gameplay()
-	{
-	}
 
 	private void Update( )
 	{

@@ -6,9 +6,6 @@ public class input_keyboard_languageScreen : MonoBehaviour
 	bool menuPlus;
 	bool menuSelect;
 	public pickwalk_languageScreen pickwalkBrain;
-	public input_keyboard_languageScreen()
-	{
-	}
 
 	private void Update( )
 	{

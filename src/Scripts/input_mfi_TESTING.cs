@@ -5,10 +5,6 @@ public class input_mfi_TESTING : MonoBehaviour
 {
 	string[] controllers = new string[1];
 	bool nob = true;
-	public input_mfi_TESTING()
-	{
-		this.nob = true;
-	}
 
 	private void Awake()
 	{

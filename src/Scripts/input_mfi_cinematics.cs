@@ -5,9 +5,6 @@ public class input_mfi_cinematics : MonoBehaviour
 	bool mfiSelect;
 	bool useInput;
 	public CONTROL_cutscenes cutscenesCONTROL;
-	public input_mfi_cinematics()
-	{
-	}
 
 	private void Update( )
 	{

@@ -8,9 +8,6 @@ public class input_mfi_congratsCredits : MonoBehaviour
 	bool useInput;
 	public pickwalk_congratsCredits pickwalkControl;
 	bool dpadFreezePass;
-	public input_mfi_congratsCredits()
-	{
-	}
 
 	private void Update( )
 	{

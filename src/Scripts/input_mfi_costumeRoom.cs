@@ -10,9 +10,6 @@ public class input_mfi_costumeRoom : MonoBehaviour
 	bool inputEnabled;
 	public BRAIN_dodoCostumeLevel dodoBrain;
 	bool dpadFreezePass;
-	public input_mfi_costumeRoom()
-	{
-	}
 
 	private void Update( )
 	{
