@@ -26,9 +26,7 @@ public class BRAIN_headphonesLevel : MonoBehaviour
 
 	private void languageSetup( )
 	{
-		int num;
-		num = PlayerPrefs.GetInt("selectedLanguage");
-		switch (num)
+		switch (PlayerPrefs.GetInt("selectedLanguage"))
 		{
 		case 0:
 			this.headPhonesTextFuncs.languageEnglish();
