@@ -44,19 +44,16 @@ public class input_mfi_gameplay : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		bool ifTrue = true;
-		bool ifFalse = false;
-
 		//check playerpref key presence
 		bool checkpref = PlayerPrefs.HasKey("mfiKeyMoveLeft");
 
-		if(checkpref == ifFalse)
+		if(!checkpref)
 		{
 			setDefaultKeyCodes();
 
 			sendKeyCodeDefaultIntsToPickwalker();
 		}
-		else if(checkpref == ifTrue)
+		else if(checkpref)
 		{
 			getKeyCodesPrefs();
 

@@ -14,13 +14,10 @@ public class input_mfi_languageScreen : MonoBehaviour
 
 	void Update () 
 	{
-		bool ifTrue = true;
-		bool ifFalse = false;
-
-		if(pauseInput == ifFalse)
+		if(!pauseInput)
 		{
 		}
-		else if(pauseInput == ifTrue)
+		else if(pauseInput)
 		{
 			checkMfiInputs();
 		}

@@ -33,13 +33,10 @@ public class input_touch_cinematics : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		bool ifTrue = true;
-		bool ifFalse = false;
-
-		if(useInput == ifFalse)
+		if(!useInput)
 		{
 		}
-		else if(useInput == ifTrue)
+		else if(useInput)
 		{
 			inputTouchCheck();
 		}

@@ -59,13 +59,10 @@ public class input_touch_congratsCredits : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		bool ifTrue = true;
-		bool ifFalse = false;
-
-		if(useInput == ifFalse)
+		if(!useInput)
 		{
 		}
-		else if(useInput == ifTrue)
+		else if(useInput)
 		{
 			touchInputCheck();
 		}
