@@ -7,17 +7,17 @@ public class input_mfi_languageScreen : MonoBehaviour
 	private bool menuSelect;
 
 	public pickwalk_languageScreen pickwalkBrain;
-	private bool pauseInput = false;
+	private bool useInput = false;
 
 	private bool dpadFreezePass = false;
 
 
 	void Update () 
 	{
-		if(!pauseInput)
+		if(!useInput)
 		{
 		}
-		else if(pauseInput)
+		else if(useInput)
 		{
 			checkMfiInputs();
 		}
@@ -30,7 +30,7 @@ public class input_mfi_languageScreen : MonoBehaviour
 
 	public void unpauseMfi()
 	{
-		pauseInput = true;
+		useInput = true;
 	}
 
 	private void checkMfiInputs()
