@@ -4,7 +4,7 @@ using UnityEngine;
 public class input_mfi_TESTING : MonoBehaviour
 {
 	string[] controllers = new string[1];
-	bool nob = true;
+	bool keepChecking = true;
 
 	private void Awake()
 	{
@@ -12,7 +12,7 @@ public class input_mfi_TESTING : MonoBehaviour
 		base.StartCoroutine(this.CheckForControllers());
 	}
 
-	private void meh()
+	private void logJoystickNames()
 	{
 		Debug.Log(Input.GetJoystickNames());
 	}
@@ -30,14 +30,14 @@ public class input_mfi_TESTING : MonoBehaviour
 
 	}
 
-	private void falseman()
+	private void stopChecking()
 	{
-		this.nob = false;
+		this.keepChecking = false;
 	}
 
 	private IEnumerator CheckForControllers()
 	{
-		while (this.nob)
+		while (this.keepChecking)
 		{
 			this.controllers = Input.GetJoystickNames();
 			Debug.Log(this.controllers.Length);
