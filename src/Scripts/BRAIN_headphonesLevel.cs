@@ -5,9 +5,6 @@ public class BRAIN_headphonesLevel : MonoBehaviour
 	public CONTROL_fadeToBlack fadeToBlackCONTROL;
 	public touchFunctions_GUITEXT headPhonesTextFuncs;
 	public Font russianFont;
-	public BRAIN_headphonesLevel()
-	{
-	}
 
 	private void Start( )
 	{
@@ -29,9 +26,7 @@ public class BRAIN_headphonesLevel : MonoBehaviour
 
 	private void languageSetup( )
 	{
-		int num;
-		num = PlayerPrefs.GetInt("selectedLanguage");
-		switch (num)
+		switch (PlayerPrefs.GetInt("selectedLanguage"))
 		{
 		case 0:
 			this.headPhonesTextFuncs.languageEnglish();
