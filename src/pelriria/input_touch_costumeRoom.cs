@@ -64,17 +64,10 @@ public class input_touch_costumeRoom : MonoBehaviour {
 	}
 	
 	void Update(){
-		bool checked_condition;
-		
-		checked_condition = true;
-		
 		if(enableTouchInputs)
 		{
-			if(enableTouchInputs == checked_condition)
-			{
-				inputCheck();
-				actionCheckDodoRotation();
-			}
+			inputCheck();
+			actionCheckDodoRotation();
 		}
 	}
 	
